@@ -1,0 +1,1 @@
+namespace Stubs.Android { internal static class Marker { } }

@@ -1,0 +1,1 @@
+namespace Stubs.Packages { internal static class Marker { } }
