@@ -40,7 +40,9 @@ namespace WelreTix
 		//获取微信用户信息
 		public void GetWechatUseraccess_token (string appID, string appSecret, string code)
 		{
-
+			// The exchange blocks on HTTP, so it leaves the caller's thread; its result reaches
+			// PageLogin as "LoginSuccess".
+			System.Threading.Tasks.Task.Run(() => PageUserBase.GetWechatUseraccess_token(appID, appSecret, code));
 		}
 
 		/// <summary>

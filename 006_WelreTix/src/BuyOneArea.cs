@@ -1,5 +1,4 @@
 using System;
-using BRIRATEC;
 
 using Xamarin.Forms;
 using SkiaSharp;

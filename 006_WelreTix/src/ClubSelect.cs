@@ -348,7 +348,7 @@ namespace WelreTix
                     // Only purely numeric labels get the iron suffix, for example "7" becomes
                     // "7铁". Wedge labels keep their own text, which SetPole's fallback branch
                     // depends on.
-                    if (Tools.IsNumber(mIronPoles[i]))
+                    if (Utils.IsNumber(mIronPoles[i]))
                     {
                         mPageCanvas.mvPoles.Add(mIronPoles[i] + "铁");
                     }

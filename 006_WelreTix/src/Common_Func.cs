@@ -7,6 +7,7 @@ using Xamarin.Forms;
 using Xamarin.Essentials;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
+using PermissionStatus = Plugin.Permissions.Abstractions.PermissionStatus;
 
 namespace WelreTix
 {
@@ -253,6 +254,15 @@ namespace WelreTix
             var b = x2-x1;
             var c = (y2-y1)*x2+(x1-x2)*y2;
             return Math.Abs(a*x3+b*y3+c) / Math.Sqrt(a*a+b*b);
+        }
+
+        /// <summary>
+        /// True for a non-empty label of digits only, such as "7"; false for wedge labels such as
+        /// "P46-48°" or "62°".
+        /// </summary>
+        public static bool IsNumber(string str)
+        {
+            return !string.IsNullOrEmpty(str) && str.All(c => c >= '0' && c <= '9');
         }
     }
 }

@@ -301,7 +301,7 @@ namespace WelreTix
             List<string> mvSelected = new List<string>();
 
             string strPath = Path.Combine(mLocalAppDataPath, "SelectPoles.b");
-            string res = FileReadWrite.ReadText(strPath);
+            string res = MyTool.LocalReadData(strPath);
             // An empty file gives one empty record, which the length check skips, so no club
             // buttons are added.
             string[] type_lines = res.Split('#');

@@ -229,10 +229,10 @@ namespace WelreTix
         void ShowPoleButton_Local()
         {
             string sPath = Path.Combine(mLocalAppDataPath, "PoleButton.b");
-            msPoleButton = FileReadWrite.ReadText(sPath).Trim();
+            msPoleButton = MyTool.LocalReadData(sPath).Trim();
 
             sPath = Path.Combine(mLocalAppDataPath, "PoleButtonVer.b");
-            msPoleButtonVer = FileReadWrite.ReadText(sPath).Trim();
+            msPoleButtonVer = MyTool.LocalReadData(sPath).Trim();
 
 
             if (msPoleButton.Length <= 4)
@@ -257,7 +257,7 @@ namespace WelreTix
             int i;
             List<string> vSelectStr = new List<string>();
             string sPath = Path.Combine(mLocalAppDataPath, "SelectPoles.b");
-            String sData = FileReadWrite.ReadText(sPath);
+            String sData = MyTool.LocalReadData(sPath);
             // The saved selection holds records of type,top,bottom separated by '#'. Records
             // without exactly three fields are skipped, so vSelectStr always holds a multiple of
             // three entries.
@@ -408,13 +408,13 @@ namespace WelreTix
                 // The new version is saved before the list is fetched. If the fetch then returns
                 // empty, the saved version still marks this list as current and it is not fetched
                 // again.
-                FileReadWrite.WriteText(s, sPath);
+                MyTool.LocalWriteData(s, sPath);
                 s = HttpWeb.HttpGet(mPageCanvas.mUrlPoleButton).Trim();
                 if (s != "" && msPoleButton != s)
                 {
                     msPoleButton = s;
                     sPath = Path.Combine(mLocalAppDataPath, "PoleButton.b");
-                    FileReadWrite.WriteText(s, sPath);
+                    MyTool.LocalWriteData(s, sPath);
 
                     // Redrawing adds new buttons without removing the old ones, so mvGridButton
                     // and the grid grow with each refresh.
@@ -449,7 +449,7 @@ namespace WelreTix
                 // Drops the trailing '#'.
                 sData = sData.Substring(0, sData.Length - 1);
                 String sPath = Path.Combine(mLocalAppDataPath, "SelectPoles.b");
-                FileReadWrite.WriteText(sData, sPath);
+                MyTool.LocalWriteData(sData, sPath);
             }
 
             Device.BeginInvokeOnMainThread(() =>

@@ -42,8 +42,8 @@ namespace WelreTix
                    new Setter{Property=Button.BorderColorProperty, Value =Color.FromRgb(255,0,255)},
                    new Setter{Property=Button.BorderWidthProperty, Value =3},
                    new Setter{Property=Button.FontSizeProperty, Value =26},
-                   new Setter { Property = VisualElement.HorizontalOptionsProperty, Value = LayoutOptions.Center },
-                   new Setter{ Property = VisualElement.VerticalOptionsProperty, Value = LayoutOptions.Center},
+                   new Setter { Property = View.HorizontalOptionsProperty, Value = LayoutOptions.Center },
+                   new Setter{ Property = View.VerticalOptionsProperty, Value = LayoutOptions.Center},
    					new Setter { Property =  WidthRequestProperty, Value =  110},
 					new Setter { Property =  HeightRequestProperty, Value =  45},
                    new Setter{Property=Button.PaddingProperty, Value = 0}

@@ -29,8 +29,8 @@ namespace WelreTix
             Style styleLabel = new Style(typeof(Label))
             {
                 Setters = {
-                   new Setter{ Property = VisualElement.HorizontalOptionsProperty, Value = LayoutOptions.Center},
-                   new Setter{ Property = VisualElement.VerticalOptionsProperty, Value = LayoutOptions.Center},
+                   new Setter{ Property = View.HorizontalOptionsProperty, Value = LayoutOptions.Center},
+                   new Setter{ Property = View.VerticalOptionsProperty, Value = LayoutOptions.Center},
                    new Setter{Property=VisualElement.BackgroundColorProperty, Value = Color.FromRgb(255,255,255)},
                    new Setter{Property=Label.TextColorProperty, Value =Color.Black},
                    new Setter{Property=Label.FontSizeProperty, Value =24}

@@ -1,4 +1,3 @@
-using briratec.Config;
 using Rg.Plugins.Popup.Services;
 using System;
 using System.Reflection;

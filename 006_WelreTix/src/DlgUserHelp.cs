@@ -1,5 +1,3 @@
-using briratec.Config;
-using briratec.Tools;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using System;

@@ -278,7 +278,7 @@ namespace WelreTix
             {
                 msCourtList = responseString;
                 var sName2 = Path.Combine(mLocalAppDataPath, "CourtList.b");
-                FileReadWrite.WriteText(responseString, sName2);
+                MyTool.LocalWriteData(responseString, sName2);
                 ShowAreaList_Local();
             }
         }
@@ -286,7 +286,7 @@ namespace WelreTix
         private void ShowAreaList_Local()
         {
             var sName2 = Path.Combine(mLocalAppDataPath, "CourtList.b");
-            msCourtList = FileReadWrite.ReadText(sName2);
+            msCourtList = MyTool.LocalReadData(sName2);
             msCourtList = msCourtList.Trim();
             // A cached file of four characters or fewer after trimming counts as empty, and the
             // current list is left as it is.

@@ -21,7 +21,7 @@ namespace WelreTix
             mBuf = null;
             mBuf = fw.mBuf;
             mBmp = null;
-            mBmp = WelreTix.Decode(fw.mBufColor);
+            mBmp = SKBitmap.Decode(fw.mBufColor);
             mWidthBmp = mBmp.Width;
             mHeightBmp = mBmp.Height;
             mvMark = fw.mvMark;

@@ -93,6 +93,9 @@ public partial class PageCanvas : ContentPage, DlgShowInfo.IDlgCallback
     {
         // The page draws its own controls on the canvas, so the navigation bar is hidden.
         NavigationPage.SetHasNavigationBar(this, false);
+        // The settings WELRETIX_URL_A and WELRETIX_URL (each ending in "/") replace the two addresses.
+        mIpUrl_a = Environment.GetEnvironmentVariable("WELRETIX_URL_A") ?? mIpUrl_a;
+        mIpUrl = Environment.GetEnvironmentVariable("WELRETIX_URL") ?? mIpUrl;
         // Every download URL is built from mIpUrl_a, while the user page receives mIpUrl, which
         // points to a different port.
         string sUrlBase = mIpUrl_a;

@@ -691,7 +691,7 @@ namespace WelreTix
             {
                 Fairway p = mvFairway[i];
 
-                double d = Tools.CalcGPSDistanceSub(p.m_Start.j, p.m_Start.w, j, w) * 1000 * 1.0936132983377;
+                double d = Utils.CalcGPSDistanceSub(p.m_Start.j, p.m_Start.w, j, w) * 1000 * 1.0936132983377;
                 if (d < dFirst)
                 {
                     iIndex = i / 2;
@@ -1259,7 +1259,7 @@ namespace WelreTix
 
             // A touch up to three times the grab radius away still grabs Mid when it lies within
             // 80*m_a of the ball–Mid line.
-            if (d < maxDistance*3 && Tools.GetDot2LineDistance(m_Mid.xv, m_Mid.yv, m_Ball.xv, m_Ball.yv, x0, y0) < 80 * m_a)
+            if (d < maxDistance*3 && Utils.GetDot2LineDistance(m_Mid.xv, m_Mid.yv, m_Ball.xv, m_Ball.yv, x0, y0) < 80 * m_a)
             {
 
                 mbIsMovingMid = true;

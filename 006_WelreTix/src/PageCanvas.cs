@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
-using DlgShowInfo;
+using static WelreTix.DlgShowInfo;
 using Xamarin.Forms;
 using SkiaSharp;
 using SkiaSharp.Views.Forms;
@@ -456,7 +456,7 @@ namespace WelreTix
             {
                 Thread.Sleep(20);
             }
-            mBmp = WelreTix.Decode(mBmp_0_1_buf);
+            mBmp = SKBitmap.Decode(mBmp_0_1_buf);
             mWidthBmp = mBmp.Width;
             mHeightBmp = mBmp.Height;
 
@@ -902,7 +902,7 @@ namespace WelreTix
             mBmp = null;
             // The colour image is decoded again on every call. Only the encoded bytes are kept per
             // fairway.
-            mBmp = WelreTix.Decode(one.mBufColor);
+            mBmp = SKBitmap.Decode(one.mBufColor);
             mWidthBmp = mBmp.Width;
             mHeightBmp = mBmp.Height;
             mvMark = one.mvMark;

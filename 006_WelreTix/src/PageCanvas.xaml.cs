@@ -33,7 +33,7 @@ namespace WelreTix
         bool mbFromProvinceList = false;
         public LocalUserInfos mUserInfo;
 
-        bool mbInit = true;
+        bool mbInit = false;
         bool mbExit = false;
 		Grid mGridCanvas;
 
@@ -742,7 +742,7 @@ namespace WelreTix
             //记录上次信息
             string s = mCourtId + "," + mIndexHole.ToString();
             string sP = System.IO.Path.Combine(mLocalAppDataPath, "prevCourtHole.b");
-            FileReadWrite.WriteText(s, sP);
+            MyTool.LocalWriteData(s, sP);
 
 			return true;
         }
@@ -849,8 +849,8 @@ namespace WelreTix
             string sVerP = System.IO.Path.Combine(mLocalAppDataPath, "Hole_ver_" + mCourtId + ".b");
             string sHoleXYP = System.IO.Path.Combine(mLocalAppDataPath, "Hole_str_" + mCourtId + ".b");
 
-            string sVer = FileReadWrite.ReadText(sVerP);
-            string sHoleXY = FileReadWrite.ReadText(sHoleXYP);
+            string sVer = MyTool.LocalReadData(sVerP);
+            string sHoleXY = MyTool.LocalReadData(sHoleXYP);
             // Apply the cached flag positions first, so the map has them even when the server
             // cannot be reached. The length checks reject empty or truncated cache files.
             if (sVer.Length >= 6 && sHoleXY.Length > 20)
@@ -892,8 +892,8 @@ namespace WelreTix
 
             string s2 = res1.data.ToString();
             HoleStrN(sV_New, s2);
-			FileReadWrite.WriteText(sV_New, sVerP);
-			FileReadWrite.WriteText(s2, sHoleXYP);
+			MyTool.LocalWriteData(sV_New, sVerP);
+			MyTool.LocalWriteData(s2, sHoleXYP);
         }
 
 		void GetHolePosAtChangeHole()
@@ -914,7 +914,7 @@ namespace WelreTix
 			string sVerP = System.IO.Path.Combine(mLocalAppDataPath, "Hole_ver_" + mCourtId + ".b");
             string sHoleXYP = System.IO.Path.Combine(mLocalAppDataPath, "Hole_str_" + mCourtId + ".b");
 
-            string sVer = FileReadWrite.ReadText(sVerP);
+            string sVer = MyTool.LocalReadData(sVerP);
 
             //hole版本
             {
@@ -948,8 +948,8 @@ namespace WelreTix
 
                 string s2 = res1.data.ToString();
                 HoleStrN(sV_New, s2);
-                FileReadWrite.WriteText(sV_New, sVerP);
-                FileReadWrite.WriteText(s2, sHoleXYP);
+                MyTool.LocalWriteData(sV_New, sVerP);
+                MyTool.LocalWriteData(s2, sHoleXYP);
             }
         }
 

@@ -73,6 +73,8 @@ namespace WelreTix
         private void BeginLocation()
         {
             MessagingCenter.Send<object>(new object(), "BeginLocation");
+            MessagingCenter.Send<string>("", "BeginVoicePermission");
+            MessagingCenter.Send<string>("", "BeginVoice");
         }
 
 
@@ -136,7 +138,7 @@ namespace WelreTix
                         {
                             ms_User_Limit = sUserCourseV2;
                             string sF_UserCourse = Path.Combine(mLocalAppDataPath, "UserCourseV2.b");
-                            FileReadWrite.WriteText(sUserCourseV2, sF_UserCourse);
+                            MyTool.LocalWriteData(sUserCourseV2, sF_UserCourse);
                         }
 
                     }
@@ -379,7 +381,7 @@ namespace WelreTix
             // Writing "0,0" resets the saved previous course/hole, so the next map start does not
             // resume the old position.
             string sF_PrevCourt = Path.Combine(mLocalAppDataPath, "prevCourtHole.b");
-            FileReadWrite.WriteText(sPrevCourt, sF_PrevCourt);
+            MyTool.LocalWriteData(sPrevCourt, sF_PrevCourt);
         }
 
         /// <summary>
@@ -742,7 +744,7 @@ namespace WelreTix
             String sPath_NowCourtVer = Path.Combine(mPathCourt, mCourtId + ".htm");
 
 
-            String nowCourtVer = FileReadWrite.ReadText(sPath_NowCourtVer).Trim();
+            String nowCourtVer = MyTool.LocalReadData(sPath_NowCourtVer).Trim();
             String newCourtVer = "";
             mVerNewData = "";
             if ((LocalCookie != null) && (LocalCookie != ""))
@@ -959,7 +961,7 @@ namespace WelreTix
             Thread.Sleep(2000);
 
             string sPath_NowCourtVer = Path.Combine(mPathCourt, mCourtId + ".htm");
-            FileReadWrite.WriteText(mVerNewData, sPath_NowCourtVer);
+            MyTool.LocalWriteData(mVerNewData, sPath_NowCourtVer);
 
             LoadCourtNow();
 
@@ -1088,7 +1090,7 @@ namespace WelreTix
                     dlgToast.BeginShow("数据读取错误");
 
                     string sPath_NowCourtVer = Path.Combine(mPathCourt, mCourtId + ".htm");
-                    FileReadWrite.WriteText("", sPath_NowCourtVer);
+                    MyTool.LocalWriteData("", sPath_NowCourtVer);
 
                 }
 

@@ -387,7 +387,7 @@ namespace WelreTix
             var applicationDataFolder = System.IO.Path.Combine(mPageCanvas.mLocalAppDataPath, "courtNow.b");
             // Entering a course saves "id,name,enddate" to courtNow.b so the choice survives a
             // restart. A name containing a comma would split that record in the wrong place.
-            FileReadWrite.WriteText(mCourtId + "," + mCourtName + "," + mCourtEndDate, applicationDataFolder);
+            MyTool.LocalWriteData(mCourtId + "," + mCourtName + "," + mCourtEndDate, applicationDataFolder);
 
             Device.BeginInvokeOnMainThread(async () => {
                 // UI changes go here 

@@ -8,7 +8,6 @@ using ZXing;
 using ZXing.Net.Mobile.Forms;
 using ZXing.Common;
 using SQLite;
-using static WelreTix.PageSex;
 
 namespace WelreTix
 {
@@ -237,7 +236,7 @@ namespace WelreTix
             // A missing or unreadable file surfaces as an exception that the callers swallow,
             // leaving the list as it was.
             string path = Path.Combine(mLocalAppDataPath, "CourtList.b");
-            msCourtList = FileReadWrite.ReadText(path);
+            msCourtList = MyTool.LocalReadData(path);
             msCourtList = msCourtList.Trim();
 
             // Text of four characters or fewer is treated as having no courts, and the current

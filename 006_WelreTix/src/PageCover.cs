@@ -220,7 +220,7 @@ namespace WelreTix
         private bool CheckFirst()
         {
             string agree = System.IO.Path.Combine(mPageCanvas.mLocalAppDataPath, "CheckFirst.b");
-            string content = FileReadWrite.ReadText(agree);
+            string content = MyTool.LocalReadData(agree);
             if(content.Trim()=="")
             {
                 DlgShowStartNote a = new DlgShowStartNote();
@@ -237,7 +237,7 @@ namespace WelreTix
         public void SelectAgree()
         {
             string agree = System.IO.Path.Combine(mPageCanvas.mLocalAppDataPath, "CheckFirst.b");
-            FileReadWrite.WriteText("agress", agree);
+            MyTool.LocalWriteData("agress", agree);
         }
 
         /// <summary>

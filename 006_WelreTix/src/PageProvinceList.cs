@@ -83,7 +83,7 @@ namespace WelreTix
             // courtNow.b holds "id,name,endData", e.g. "A1,Lake,X". Any other field count, such as
             // a name that contains a comma, leaves the previous values, which are null on first
             // load.
-            string[] viCourtAll_Nmae = FileReadWrite.ReadText(viFile).Split(',');
+            string[] viCourtAll_Nmae = MyTool.LocalReadData(viFile).Split(',');
             if(viCourtAll_Nmae.Length == 3)
             {
                 mCourtId_now = viCourtAll_Nmae[0];
@@ -177,7 +177,7 @@ namespace WelreTix
                 if (msProvinceList != viHttp)
                 {
                     string viCourtListFile = Path.Combine(mLocalAppDataPath, "ProvinceList.b");
-                    FileReadWrite.WriteText(viHttp, viCourtListFile);
+                    MyTool.LocalWriteData(viHttp, viCourtListFile);
                     ShowProvinceList_Local();
                 }
             }
@@ -193,7 +193,7 @@ namespace WelreTix
         {
             string t_FilePath = Path.Combine(mLocalAppDataPath, "ProvinceList.b");
 
-            msProvinceList = FileReadWrite.ReadText(t_FilePath);
+            msProvinceList = MyTool.LocalReadData(t_FilePath);
 
             msProvinceList = msProvinceList.Trim();
             if (msProvinceList.Length <= 4)

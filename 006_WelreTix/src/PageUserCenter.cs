@@ -306,7 +306,7 @@ namespace WelreTix
 					String strnickname = "";
 					// courtNow.b holds "id,name,nickname". Any other comma count, such as a comma
 					// inside a name, leaves the fields empty and the tap does nothing.
-					String[] strValue = FileReadWrite.ReadText(System.IO.Path.Combine (mPageCanvas.mLocalAppDataPath,"courtNow.b")).Split(',');
+					String[] strValue = MyTool.LocalReadData(System.IO.Path.Combine (mPageCanvas.mLocalAppDataPath,"courtNow.b")).Split(',');
 					if (strValue.Length == 3)
 					{
 						strId = strValue[0];

@@ -29,12 +29,12 @@ namespace WelreTix
             {
                 Grid gridMain = GridMain();
 
-                // The width is fixed at 1080 and the height comes from Globals.biasY. The frame is
+                // The width is fixed at 1080 and the height comes from Global.biasY. The frame is
                 // centred rather than stretched to fill the screen.
                 Frame frameMain = new Frame
                 {
                     WidthRequest = 1080,
-                    HeightRequest = Globals.biasY,
+                    HeightRequest = Global.biasY,
                     HorizontalOptions = LayoutOptions.Center,
                     VerticalOptions = LayoutOptions.Center,
                     Padding = 0,

@@ -34,4 +34,41 @@ namespace WelreTix
         /// </summary>
         public Object data { get; set; }                // data返回：返回的值，和采集相关
     }
+    /// <summary>
+    /// One entry of the list POSTed to api/BRIRATECActionLog.
+    /// </summary>
+    public class ActionLogModel
+    {
+        public String logtime { get; set; }             // 时间
+        public String uid { get; set; }                 // 球场ID
+        public String action { get; set; }              // "come"
+    }
+    /// <summary>
+    /// Today's pin of one hole, from api/BRIRATECHoleXY: one entry per hole, in hole order.
+    /// </summary>
+    public class BRIRATEC_HoleXY
+    {
+        public String version { get; set; }             // yyyyMMdd + 2 位
+        public double X { get; set; }                   // 码, 从果岭中心向右
+        public double Y { get; set; }                   // 码, 从果岭中心向球洞方向
+    }
+    /// <summary>
+    /// The WeChat pay request that MainActivity sends to WeChat (message "IWeChatPay").
+    /// </summary>
+    public class ClientPay
+    {
+        public String appid { get; set; }
+        public String partnerid { get; set; }
+        public String prepayid { get; set; }
+        public String noncestr { get; set; }
+        public String timestamp { get; set; }
+        public String sign { get; set; }
+    }
+    /// <summary>
+    /// The Aliyun one-click login token answer; code "600000" means success.
+    /// </summary>
+    public class AliyunMobel
+    {
+        public String code { get; set; }
+    }
 }

@@ -1,3 +1,4 @@
+using System;
 using Xamarin.Forms;
 
 namespace TouchTracking
@@ -15,4 +16,26 @@ namespace TouchTracking
         Cancelled
     }
     public delegate void TouchActionEventHandler(object sender, TouchActionEventArgs args);
+
+    /// <summary>
+    /// One touch event: which finger (Id), what happened to it and where, in the element's units.
+    /// </summary>
+    public class TouchActionEventArgs : EventArgs
+    {
+        public TouchActionEventArgs(long id, TouchActionType type, Point location, bool isInContact)
+        {
+            Id = id;
+            Type = type;
+            Location = location;
+            IsInContact = isInContact;
+        }
+
+        public long Id { private set; get; }
+
+        public TouchActionType Type { private set; get; }
+
+        public Point Location { private set; get; }
+
+        public bool IsInContact { private set; get; }
+    }
 }

@@ -1,1 +1,0 @@
-namespace Stubs.Packages { internal static class Marker { } }
