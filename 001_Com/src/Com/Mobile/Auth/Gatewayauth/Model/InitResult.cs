@@ -60,7 +60,7 @@ namespace Com.Mobile.Auth.Gatewayauth.Model
 		/// Java-to-managed entry for isCan4GAuth, used only when a managed subclass overrides
 		/// Can4GAuth; the Java object is looked up without taking ownership of its reference.
 		/// </summary>
-		static IntPtr n_IsCan4GAuth (IntPtr jnienv, IntPtr native__this)
+		static bool n_IsCan4GAuth (IntPtr jnienv, IntPtr native__this)
 		{
 			var __this = global::Java.Lang.Object.GetObject<Com.Mobile.Auth.Gatewayauth.Model.InitResult> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return __this.Can4GAuth;

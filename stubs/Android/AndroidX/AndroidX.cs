@@ -1,0 +1,85 @@
+// Stand-in for AndroidX.Core (NotificationCompat.Builder, ActivityCompat, ContextCompat, FileProvider): forwards to the Android stand-in.
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+
+namespace AndroidX.Core.App
+{
+    public class NotificationCompat : Java.Lang.Object
+    {
+        public class Builder : Java.Lang.Object
+        {
+            readonly string channelId;
+            string title;
+            string text;
+
+            public Builder(Context context, string channelId)
+            {
+                this.channelId = channelId;
+            }
+
+            public int SmallIcon { get; private set; }
+
+            public bool Ongoing { get; private set; }
+
+            public virtual Builder SetContentTitle(string title)
+            {
+                this.title = title;
+                return this;
+            }
+
+            public virtual Builder SetContentText(string text)
+            {
+                this.text = text;
+                return this;
+            }
+
+            public virtual Builder SetSmallIcon(int icon)
+            {
+                SmallIcon = icon;
+                return this;
+            }
+
+            public virtual Builder SetOngoing(bool ongoing)
+            {
+                Ongoing = ongoing;
+                return this;
+            }
+
+            public virtual Notification Build()
+            {
+                return new Notification(channelId, title, text);
+            }
+        }
+    }
+
+    public class ActivityCompat
+    {
+        public static void RequestPermissions(Activity activity, string[] permissions, int requestCode)
+        {
+            activity.RequestPermissions(permissions, requestCode);
+        }
+    }
+}
+
+namespace AndroidX.Core.Content
+{
+    public class ContextCompat
+    {
+        public static Permission CheckSelfPermission(Context context, string permission)
+        {
+            return context.CheckSelfPermission(permission);
+        }
+    }
+
+    public class FileProvider
+    {
+        /// <summary>
+        /// content://AUTHORITY/PATH, the file's absolute path under the provider's authority.
+        /// </summary>
+        public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file)
+        {
+            return new Android.Net.Uri("content://" + authority + file.AbsolutePath.Replace('\\', '/'));
+        }
+    }
+}

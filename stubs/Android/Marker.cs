@@ -1,1 +1,0 @@
-namespace Stubs.Android { internal static class Marker { } }

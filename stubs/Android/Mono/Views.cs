@@ -1,0 +1,320 @@
+// Stand-in for Mono.Android's Android.Graphics (Color, Drawable), Android.Views, Android.Webkit, Android.Widget, Android.Database, Android.Media, Android.Text and Android.Views.InputMethods: views with no screen behind them.
+using System;
+using System.Globalization;
+using Android.Content;
+using Android.Graphics;
+using Android.Runtime;
+
+namespace Android.Graphics
+{
+    /// <summary>
+    /// A packed ARGB colour. Argb does not range-check, as on Android: alpha 0x100 wraps to 0.
+    /// </summary>
+    public struct Color
+    {
+        readonly int argb;
+
+        public Color(int argb)
+        {
+            this.argb = argb;
+        }
+
+        public static Color Transparent => new Color(0);
+
+        public static Color Argb(int alpha, int red, int green, int blue)
+        {
+            return new Color(unchecked((int)(((uint)alpha << 24) | ((uint)red << 16) | ((uint)green << 8) | (uint)blue)));
+        }
+
+        /// <summary>
+        /// "#RRGGBB" or "#AARRGGBB".
+        /// </summary>
+        public static Color ParseColor(string colorString)
+        {
+            if (colorString != null && colorString.Length > 1 && colorString[0] == '#'
+                && uint.TryParse(colorString.Substring(1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out uint value))
+            {
+                if (colorString.Length == 7)
+                {
+                    return new Color(unchecked((int)(value | 0xFF000000)));
+                }
+                if (colorString.Length == 9)
+                {
+                    return new Color(unchecked((int)value));
+                }
+            }
+            throw new ArgumentException("Unknown color: " + colorString);
+        }
+
+        public static implicit operator int(Color color)
+        {
+            return color.argb;
+        }
+    }
+}
+
+namespace Android.Graphics.Drawables
+{
+    public abstract class Drawable : Java.Lang.Object
+    {
+        protected Drawable()
+        {
+        }
+
+        protected Drawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+    }
+}
+
+namespace Android.Views
+{
+    public enum StatusBarVisibility
+    {
+        Visible = 0,
+    }
+
+    [Flags]
+    public enum SystemUiFlags
+    {
+        LayoutStable = 0x100,
+        LayoutFullscreen = 0x400,
+        LightStatusBar = 0x2000,
+    }
+
+    [Flags]
+    public enum SoftInput
+    {
+        AdjustPan = 0x20,
+    }
+
+    public enum Keycode
+    {
+        Back = 4,
+    }
+
+    public class KeyEvent : Java.Lang.Object
+    {
+    }
+
+    public class View : Java.Lang.Object
+    {
+        public View(Context context)
+        {
+            Context = context;
+        }
+
+        public Context Context { get; }
+
+        public virtual StatusBarVisibility SystemUiVisibility { get; set; }
+
+        public virtual void SetBackgroundColor(Color color)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The activity's window: a decor view and settings that have no effect here.
+    /// </summary>
+    public class Window : Java.Lang.Object
+    {
+        readonly View decorView;
+
+        internal Window(Context context)
+        {
+            decorView = new View(context);
+        }
+
+        public virtual View DecorView => decorView;
+
+        public virtual void SetStatusBarColor(Color color)
+        {
+        }
+
+        public virtual void SetSoftInputMode(SoftInput mode)
+        {
+        }
+    }
+}
+
+namespace Android.Views.InputMethods
+{
+    public enum ImeAction
+    {
+        Done = 6,
+    }
+}
+
+namespace Android.Webkit
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class JavascriptInterfaceAttribute : Attribute
+    {
+    }
+
+    public interface IValueCallback : IJavaObject
+    {
+    }
+
+    public class WebSettings : Java.Lang.Object
+    {
+        public bool AllowFileAccess { get; set; }
+
+        public bool JavaScriptEnabled { get; set; }
+
+        public bool AllowFileAccessFromFileURLs { get; set; }
+
+        public bool AllowUniversalAccessFromFileURLs { get; set; }
+    }
+
+    public class WebViewClient : Java.Lang.Object
+    {
+        public virtual void OnPageFinished(WebView view, string url)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A web view that loads nothing: it keeps its settings, client, bridges and last URL.
+    /// </summary>
+    public class WebView : Android.Views.View
+    {
+        readonly System.Collections.Generic.Dictionary<string, Java.Lang.Object> interfaces = new System.Collections.Generic.Dictionary<string, Java.Lang.Object>();
+
+        public WebView(Context context) : base(context)
+        {
+        }
+
+        public virtual WebSettings Settings { get; } = new WebSettings();
+
+        public WebViewClient Client { get; private set; }
+
+        public string Url { get; private set; }
+
+        public virtual void SetWebViewClient(WebViewClient client)
+        {
+            Client = client;
+        }
+
+        public virtual void AddJavascriptInterface(Java.Lang.Object obj, string name)
+        {
+            interfaces[name] = obj;
+        }
+
+        public virtual void RemoveJavascriptInterface(string name)
+        {
+            interfaces.Remove(name);
+        }
+
+        public virtual void LoadUrl(string url)
+        {
+            Url = url;
+        }
+
+        public virtual void EvaluateJavascript(string script, IValueCallback resultCallback)
+        {
+        }
+    }
+}
+
+namespace Android.Widget
+{
+    public class ImageView : Android.Views.View
+    {
+        public ImageView(Context context) : base(context)
+        {
+        }
+
+        [Register("android/widget/ImageView$ScaleType", DoNotGenerateAcw = true)]
+        public sealed class ScaleType : Java.Lang.Object
+        {
+            internal ScaleType(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+            {
+            }
+        }
+    }
+
+    public class EditText : Android.Views.View
+    {
+        public EditText(Context context) : base(context)
+        {
+        }
+    }
+
+    public enum ToastLength
+    {
+        Short = 0,
+        Long = 1,
+    }
+
+    /// <summary>
+    /// Show prints the toast's text to standard output.
+    /// </summary>
+    public class Toast : Java.Lang.Object
+    {
+        readonly string text;
+
+        Toast(string text)
+        {
+            this.text = text;
+        }
+
+        public static Toast MakeText(Context context, string text, ToastLength duration)
+        {
+            return new Toast(text);
+        }
+
+        public virtual void Show()
+        {
+            Console.WriteLine("[android] toast " + text);
+        }
+    }
+}
+
+namespace Android.Database
+{
+    public interface ICursor : IJavaObject
+    {
+    }
+}
+
+namespace Android.Database.Sqlite
+{
+    public class SQLiteDatabase : Java.Lang.Object
+    {
+        protected SQLiteDatabase(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public interface ICursorFactory : IJavaObject, Java.Interop.IJavaPeerable
+        {
+        }
+    }
+
+    public abstract class SQLiteOpenHelper : Java.Lang.Object
+    {
+        protected SQLiteOpenHelper(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        public abstract void OnCreate(SQLiteDatabase db);
+
+        public abstract void OnUpgrade(SQLiteDatabase db, int oldVersion, int newVersion);
+    }
+}
+
+namespace Android.Media
+{
+    public class AudioManager : Java.Lang.Object
+    {
+    }
+}
+
+namespace Android.Text
+{
+    [Flags]
+    public enum InputTypes
+    {
+        ClassText = 1,
+    }
+}
