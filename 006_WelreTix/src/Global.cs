@@ -10,18 +10,4 @@ namespace WelreTix
         /// </summary>
         public static double biasY;
     }
-
-    /// <summary>
-    /// Imported statically by MainActivity, which uses none of its members.
-    /// </summary>
-    public static class RestTool
-    {
-    }
-
-    /// <summary>
-    /// Imported statically by MainActivity, which uses none of its members.
-    /// </summary>
-    public static class ObjectCopy
-    {
-    }
 }
