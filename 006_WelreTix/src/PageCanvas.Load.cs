@@ -23,8 +23,7 @@ namespace WelreTix
         /// Loads the course in mPathCourt: the hole count and the overview rows, one empty pair of
         /// Fairway entries per hole, the whole-course files, then every hole. The return button
         /// stays hidden and the course counts as not loaded until the end. On success the detail
-        /// page gets its cover and the enter button, and the canvas shows the hole saved in
-        /// prevCourtHole.b for this course, or else the whole course.
+        /// page gets its cover and the enter button, and the canvas shows a hole.
         /// </summary>
         private Boolean LoadAllHoleN_sub_sub()
         {
@@ -77,22 +76,15 @@ namespace WelreTix
                 }
             }
 
-            int iHolePrev = 0;
+            // The canvas opens on the hole saved in prevCourtHole.b for this course, else on A1.
+            int iHoleShow = 1;
             string[] vsPrev = MyTool.LocalReadData(Path.Combine(mLocalAppDataPath, "prevCourtHole.b")).Split(',');
-            if (vsPrev.Length == 2 && vsPrev[0] == mCourtId)
+            if (vsPrev.Length == 2 && vsPrev[0] == mCourtId && int.TryParse(vsPrev[1], out int iHolePrev)
+                && iHolePrev >= 1 && iHolePrev <= nHole)
             {
-                int.TryParse(vsPrev[1], out iHolePrev);
+                iHoleShow = iHolePrev;
             }
-            if (iHolePrev >= 1 && iHolePrev <= nHole)
-            {
-                int indexLetterSelect = (iHolePrev - 1) / 9;
-                int indexNumSelect = (iHolePrev - 1) % 9;
-                SelectHole_Begin(out string sHoleDate, out string sHoleXY, indexLetterSelect, indexNumSelect, iHolePrev, 1);
-            }
-            else
-            {
-                SelectCourtName_Begin(1);
-            }
+            SelectHole_Begin(out string sHoleDate, out string sHoleXY, (iHoleShow - 1) / 9, (iHoleShow - 1) % 9, iHoleShow, 1);
 
             mCourtId_DataLoaded = mCourtId;
             mbLoadingData = false;
@@ -313,7 +305,8 @@ namespace WelreTix
 
         /// <summary>
         /// pp is in canvas pixels. A touch on a drawn button runs its action and is consumed. The
-        /// view buttons act on a hole only; the flag opens the hole popup with today's pin.
+        /// view buttons act on a hole only; the flag, drawn in the whole-hole and green views, opens
+        /// the hole popup with today's pin.
         /// </summary>
         Boolean CheckButton(Point pp)
         {
@@ -366,7 +359,7 @@ namespace WelreTix
             {
                 PressNext();
             }
-            else if (mIndexHole > 0 && mRectBmpToFlagCordV.Contains(x, y))
+            else if (mIndexHole > 0 && mStepAtFairway != 1 && mRectBmpToFlagCordV.Contains(x, y))
             {
                 ShowDlg_SelectHole();
             }
