@@ -8,6 +8,8 @@ using System;
 using System.IO;
 using FileProvider = AndroidX.Core.Content.FileProvider;
 
+[assembly: Xamarin.Forms.Dependency(typeof(WelreTix.ImpInstallApp))]
+
 namespace WelreTix
 {
     public class ImpInstallApp : IInstallApk

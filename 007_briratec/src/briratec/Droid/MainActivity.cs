@@ -16,8 +16,6 @@ using Com.Baidu.Speech;
 using Xamarin.Forms;
 using Android.Views.InputMethods;
 using Android.Widget;
-using static WelreTix.RestTool;
-using static WelreTix.ObjectCopy;
 using static WelreTix.Global;
 using Rg.Plugins.Popup;
 using System.Collections.Generic;
@@ -29,16 +27,17 @@ using Xamarin.Essentials;
 using System.Linq;
 using WelreTix;
 using Newtonsoft.Json;
-using Com.Mobile.Auth.Gatewayauth.AuthUIConfig;
 using Color = Android.Graphics.Color;
 using Android.Util;
 using AndroidX.Core.App;
 using AndroidX.Core.Content;
 using Plugin.CurrentActivity;
 
+[assembly: ExportRenderer(typeof(Xamarin.Forms.Entry), typeof(briratec.Droid.CustomEntryRenderer))]
+
 namespace briratec.Droid
 {
-    [Activity(Label = "绿茵会", Icon = "@mipmap/icon", Theme = "@style/MainTheme", MainLauncher = false, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize, ScreenOrientation = ScreenOrientation.Portrait)]
+    [Activity(Label = "绿茵会", Icon = "@mipmap/icon", Theme = "@style/MainTheme", MainLauncher = true, ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation | ConfigChanges.UiMode | ConfigChanges.ScreenLayout | ConfigChanges.SmallestScreenSize, ScreenOrientation = ScreenOrientation.Portrait)]
     public class MainActivity : FormsAppCompatActivity
     {
         private App mApp;
@@ -220,7 +219,7 @@ namespace briratec.Droid
         /// </summary>
         public override void OnBackPressed()
         {
-            App.mPageCanvas.CloseTopPage();
+            mApp.mPageCanvas.CloseTopPage();
         }
 
         public override bool OnKeyDown(Keycode keyCode, KeyEvent e)
@@ -256,12 +255,12 @@ namespace briratec.Droid
                 // The result goes back on the UI thread, where the shared app reads it.
                 RunOnUiThread(() =>
                 {
-                    MessagingCenter.Send<object, bool>(new object(), "WxRegistered", result);
+                    MessagingCenter.Send<object, bool>(new object(), WelreTix.PubSubMessage.Registered, result);
                 });
             });
             // wxApi is assigned only in RegToWx, so Register or a payment must have run before
             // login is sent.
-            MessagingCenter.Subscribe<object>(this, "WxLogin", (d) =>
+            MessagingCenter.Subscribe<object>(this, WelreTix.PubSubMessage.Login, (d) =>
             {
                 SendAuth.Req req = new SendAuth.Req();
                 req.Scope = "snsapi_userinfo";
@@ -504,7 +503,7 @@ namespace briratec.Droid
 
         public void PlayVoice()
         {
-            string ss = App.mPageCanvas.GetVoiceString();
+            string ss = mApp.mPageCanvas.GetVoiceString();
             // An empty string means there is nothing to announce.
             if (ss == "") return;
             BroadcastAsync(ss);
@@ -513,7 +512,7 @@ namespace briratec.Droid
         public void PlayVoiceB()
         {
             // Same as PlayVoice, but reads the second announcement text.
-            string ss = App.mPageCanvas.GetVoiceStringB();
+            string ss = mApp.mPageCanvas.GetVoiceStringB();
             if (ss == "") return;
             BroadcastAsync(ss);
         }

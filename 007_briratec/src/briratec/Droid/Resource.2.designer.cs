@@ -10,6 +10,19 @@ namespace briratec.Droid {
     /// </summary>
     public partial class Resource {
         
+        public partial class Mipmap {
+            
+            // aapt resource value: 0x7f0d0000
+            public const int icon = 2131558400;
+            
+            static Mipmap() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Mipmap() {
+            }
+        }
+        
         public partial class Styleable {
             
             private Styleable() {

@@ -1,0 +1,337 @@
+// Stand-in for Xamarin.Forms.Platform.Android (FormsAppCompatActivity, renderers, PlatformEffect): the headless Forms platform of DESIGN.md section 3.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace Xamarin.Forms.Platform.Android
+{
+    public class FormsAppCompatActivity : global::Android.App.Activity
+    {
+        protected void LoadApplication(Application application)
+        {
+            Application.Current = application;
+            PageTracker.Start(application);
+        }
+    }
+
+    /// <summary>
+    /// What a platform does for the Forms core: sends OnStart, and OnAppearing/OnDisappearing as
+    /// pages are shown, pushed and popped; attaches the effects of the shown page.
+    /// </summary>
+    public static class PageTracker
+    {
+        static readonly HashSet<NavigationPage> s_watched = new HashSet<NavigationPage>();
+        static readonly ConditionalWeakTable<Page, object> s_attached = new ConditionalWeakTable<Page, object>();
+        static Application s_app;
+
+        public static void Start(Application app)
+        {
+            s_app = app;
+            app.ModalPushed += (s, e) =>
+            {
+                var stack = app.MainPage.Navigation.ModalStack;
+                Hide(stack.Count > 1 ? stack[stack.Count - 2] : app.MainPage);
+                Show(e.Modal);
+            };
+            app.ModalPopped += (s, e) =>
+            {
+                Hide(e.Modal);
+                Show(TopPage());
+            };
+            app.PropertyChanging += (s, e) =>
+            {
+                if (e.PropertyName == nameof(Application.MainPage))
+                {
+                    Hide(app.MainPage);
+                }
+            };
+            app.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(Application.MainPage))
+                {
+                    Show(app.MainPage);
+                }
+            };
+            UiDispatcher.Post(() =>
+            {
+                app.SendStart();
+                Show(app.MainPage);
+            });
+        }
+
+        /// <summary>The page on top: the last modal page, else the main page.</summary>
+        public static Page TopPage()
+        {
+            if (s_app?.MainPage == null)
+            {
+                return null;
+            }
+            var modals = s_app.MainPage.Navigation.ModalStack;
+            return modals.Count > 0 ? modals[modals.Count - 1] : s_app.MainPage;
+        }
+
+        /// <summary>The page the user sees under any popup: the current page of the top page.</summary>
+        public static Page CurrentPage()
+        {
+            Page page = TopPage();
+            while (page is IPageContainer<Page> container && container.CurrentPage != null)
+            {
+                page = container.CurrentPage;
+            }
+            return page;
+        }
+
+        static void Show(Page page)
+        {
+            if (page == null)
+            {
+                return;
+            }
+            Watch(page);
+            Attach(page);
+            page.SendAppearing();
+        }
+
+        static void Hide(Page page)
+        {
+            page?.SendDisappearing();
+        }
+
+        static bool IsShown(Page page)
+        {
+            return page == TopPage();
+        }
+
+        static void Watch(Page page)
+        {
+            if (!(page is NavigationPage nav) || !s_watched.Add(nav))
+            {
+                return;
+            }
+            nav.Pushed += (s, e) =>
+            {
+                if (!IsShown(nav))
+                {
+                    return;
+                }
+                var stack = nav.Navigation.NavigationStack;
+                if (stack.Count > 1)
+                {
+                    Hide(stack[stack.Count - 2]);
+                }
+                Show(e.Page);
+            };
+            nav.Popped += (s, e) =>
+            {
+                if (!IsShown(nav))
+                {
+                    return;
+                }
+                Hide(e.Page);
+                Show(nav.CurrentPage);
+            };
+            nav.PoppedToRoot += (s, e) =>
+            {
+                if (!IsShown(nav))
+                {
+                    return;
+                }
+                foreach (var popped in ((PoppedToRootEventArgs)e).PoppedPages)
+                {
+                    Hide(popped);
+                }
+                Show(nav.CurrentPage);
+            };
+        }
+
+        /// <summary>
+        /// Gives every element of the page, and every element added to it later, its native side:
+        /// it is platform-enabled (so it measures and lays out) and its effects attach.
+        /// </summary>
+        public static void Attach(Page page)
+        {
+            if (s_attached.TryGetValue(page, out _))
+            {
+                return;
+            }
+            s_attached.Add(page, null);
+            page.DescendantAdded += (s, e) => Enable(e.Element);
+            Enable(page);
+            foreach (var element in page.Descendants().ToList())
+            {
+                Enable(element);
+            }
+        }
+
+        static void Enable(Element element)
+        {
+            if (element is VisualElement visual)
+            {
+                visual.IsPlatformEnabled = true;
+                if (visual.EffectControlProvider == null)
+                {
+                    visual.EffectControlProvider = new FormsViewGroup(visual);
+                }
+            }
+        }
+    }
+
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2,
+        Cancel = 3
+    }
+
+    /// <summary>The native view of an element on the headless platform: the device's touches arrive here.</summary>
+    public class FormsViewGroup : IEffectControlProvider
+    {
+        public FormsViewGroup(VisualElement element)
+        {
+            Element = element;
+        }
+
+        public VisualElement Element { get; }
+
+        public event EventHandler<TouchEventArgs> Touch;
+
+        public bool HasTouchListener
+        {
+            get { return Touch != null; }
+        }
+
+        void IEffectControlProvider.RegisterEffect(Effect effect)
+        {
+            if (effect is PlatformEffect platformEffect)
+            {
+                platformEffect.SetContainer(this);
+            }
+        }
+
+        /// <summary>The view's top-left corner on the screen, in pixels.</summary>
+        public void GetLocationOnScreen(int[] location)
+        {
+            double x = 0;
+            double y = 0;
+            for (Element e = Element; e != null; e = e.Parent)
+            {
+                if (e is VisualElement v)
+                {
+                    x += v.X + v.TranslationX;
+                    y += v.Y + v.TranslationY;
+                }
+            }
+            double scale = Device.Info.ScalingFactor;
+            location[0] = (int)Math.Round(x * scale);
+            location[1] = (int)Math.Round(y * scale);
+        }
+
+        /// <summary>Delivers one touch at a screen point in pixels; true when a listener handled it.</summary>
+        public bool DispatchTouchEvent(MotionEventActions action, int pointerId, float rawX, float rawY)
+        {
+            var args = new TouchEventArgs(action, pointerId, rawX, rawY);
+            Touch?.Invoke(this, args);
+            return args.Handled;
+        }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(MotionEventActions action, int pointerId, float rawX, float rawY)
+            {
+                Action = action;
+                PointerId = pointerId;
+                RawX = rawX;
+                RawY = rawY;
+            }
+
+            public MotionEventActions Action { get; }
+
+            public int PointerId { get; }
+
+            public float RawX { get; }
+
+            public float RawY { get; }
+
+            public bool Handled { get; set; }
+        }
+    }
+
+    public abstract class PlatformEffect : PlatformEffect<FormsViewGroup, object>
+    {
+    }
+
+    public class ElementChangedEventArgs<TElement> : EventArgs where TElement : Element
+    {
+        public ElementChangedEventArgs(TElement oldElement, TElement newElement)
+        {
+            OldElement = oldElement;
+            NewElement = newElement;
+        }
+
+        public TElement OldElement { get; }
+
+        public TElement NewElement { get; }
+    }
+
+    public abstract class ViewRenderer<TView, TNativeView> : IDisposable where TView : View where TNativeView : class
+    {
+        protected ViewRenderer(global::Android.Content.Context context)
+        {
+            Context = context;
+        }
+
+        public global::Android.Content.Context Context { get; }
+
+        public TView Element { get; private set; }
+
+        public TNativeView Control { get; private set; }
+
+        public void SetElement(TView element)
+        {
+            TView old = Element;
+            Element = element;
+            OnElementChanged(new ElementChangedEventArgs<TView>(old, element));
+        }
+
+        protected virtual void OnElementChanged(ElementChangedEventArgs<TView> e)
+        {
+        }
+
+        protected void SetNativeControl(TNativeView control)
+        {
+            Control = control;
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+        }
+    }
+
+    public class EntryRenderer : ViewRenderer<Entry, global::Android.Widget.EditText>
+    {
+        public EntryRenderer(global::Android.Content.Context context) : base(context)
+        {
+        }
+    }
+
+    public class WebViewRenderer : ViewRenderer<WebView, global::Android.Webkit.WebView>
+    {
+        public WebViewRenderer(global::Android.Content.Context context) : base(context)
+        {
+        }
+    }
+
+    public class FormsWebViewClient : global::Android.Webkit.WebViewClient
+    {
+        public FormsWebViewClient(WebViewRenderer renderer)
+        {
+        }
+    }
+}
