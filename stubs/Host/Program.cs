@@ -19,6 +19,8 @@ namespace Host
                 }
                 Console.WriteLine(phone.Run(line));
             }
+            // The app's GPS thread runs until its process ends, as on a phone.
+            Environment.Exit(0);
             return 0;
         }
     }

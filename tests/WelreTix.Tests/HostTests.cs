@@ -1,0 +1,209 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Host;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.AspNetCore.Hosting.Server.Features;
+using Microsoft.Extensions.DependencyInjection;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Server;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+namespace WelreTix.Tests
+{
+    /// <summary>
+    /// The app as stubs/Host starts it, once per test process: its server is the local one, its
+    /// files are in a fresh folder. Every test that starts the app goes through Start.
+    /// </summary>
+    public static class AppUnderTest
+    {
+        public const string PhoneNumber = "13900000001";
+        static readonly object s_lock = new object();
+        static WebApplication s_server;
+        static bool s_paid;
+
+        public static AccountStore Accounts { get; private set; }
+
+        public static App App
+        {
+            get { return (App)Application.Current; }
+        }
+
+        public static Phone Start()
+        {
+            lock (s_lock)
+            {
+                if (s_server == null)
+                {
+                    s_server = ServerApp.Build(new[] { "--urls", "http://127.0.0.1:0" }, null);
+                    s_server.StartAsync().GetAwaiter().GetResult();
+                    string url = s_server.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First().TrimEnd('/') + "/";
+                    Environment.SetEnvironmentVariable("WELRETIX_URL_A", url);
+                    Environment.SetEnvironmentVariable("WELRETIX_URL", url);
+                    string home = Path.Combine(AppContext.BaseDirectory, "appdata");
+                    if (Directory.Exists(home))
+                    {
+                        Directory.Delete(home, true);
+                    }
+                    Directory.CreateDirectory(home);
+                    Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+                    Environment.SetEnvironmentVariable("HOME", home);
+                    Accounts = s_server.Services.GetRequiredService<AccountStore>();
+                    Phone phone = Phone.Start();
+                    FirstScreen = phone.Screen();
+                    TapText(phone, FirstScreen, @"\] 同意$");
+                }
+            }
+            return Phone.Start();
+        }
+
+        /// <summary>The screen the app showed when it started, before anything was tapped.</summary>
+        public static string FirstScreen { get; private set; }
+
+        /// <summary>Taps the first element whose line on the screen matches the pattern.</summary>
+        public static bool TapText(Phone phone, string screen, string pattern)
+        {
+            Match match = Regex.Match(screen, @"^\s*(\d+)\. [^\n]*" + pattern, RegexOptions.Multiline);
+            if (match.Success)
+            {
+                phone.Run("tap " + match.Groups[1].Value);
+            }
+            return match.Success;
+        }
+
+        /// <summary>
+        /// Uses the app as a person would, from the login page, until a hole of the sample course
+        /// is shown: log in with a paid account, choose the course, download and enter it.
+        /// </summary>
+        public static void GoToHole(Phone phone)
+        {
+            UiDispatcher.Invoke(() => App.mPageCanvas.ToPageLogin());
+            for (int step = 0; step < 40 && App.mPageCanvas.GetVoiceString() == ""; step++)
+            {
+                string screen = phone.Screen();
+                string page = screen.Split(' ')[1];
+                bool done = page == "PageLogin" ? LogIn(phone, screen)
+                    : page == "PageCover" ? TapText(phone, screen, @"\[image\]")
+                    : page == "PageDownApk" ? TapText(phone, screen, "goback")
+                    : page == "DlgDownInfo" ? TapText(phone, screen, "取消$")
+                    : page == "DlgSelectHole" ? TapText(phone, screen, @"\[button\] A$") && TapText(phone, phone.Screen(), @"\[button\] 1$")
+                    : TapText(phone, screen, @"\] 同意$") || TapText(phone, screen, "下载$") || TapText(phone, screen, "确定$") || TapText(phone, screen, "进入球场")
+                        || TapText(phone, screen, @"\[row \d+\] 广东") || TapText(phone, screen, @"\[row \d+\] 深圳") || TapText(phone, screen, @"\[row \d+\].*示例球场") || TapText(phone, screen, "全场");
+                if (!done)
+                {
+                    System.Threading.Thread.Sleep(300);
+                }
+            }
+        }
+
+        static bool LogIn(Phone phone, string screen)
+        {
+            if (!s_paid)
+            {
+                Accounts.SendCode(PhoneNumber);
+                Accounts.Login(PhoneNumber, Accounts.CodeSentTo(PhoneNumber), out _);
+                Accounts.SetValidity(PhoneNumber, DateTime.Today.AddYears(1));
+                s_paid = true;
+            }
+            phone.Run("type 2 " + PhoneNumber);
+            TapText(phone, phone.Screen(), "获取验证码");
+            phone.Run("type 3 " + Accounts.CodeSentTo(PhoneNumber));
+            TapText(phone, phone.Screen(), @"\[checkbox\] off");
+            return TapText(phone, phone.Screen(), "登录$");
+        }
+    }
+
+    [Collection("App")]
+    public class HostTests
+    {
+        [Fact]
+        public void FirstScreenShows()
+        {
+            AppUnderTest.Start();
+
+            string screen = AppUnderTest.FirstScreen;
+
+            Assert.StartsWith("--- DlgShowStartNote ---", screen);
+            Assert.Contains("[button] 同意", screen);
+        }
+
+        [Fact]
+        public void BackClosesTopPopupElseTopPage()
+        {
+            Phone phone = AppUnderTest.Start();
+            var popup = new PopupPage();
+            UiDispatcher.Invoke(() => PopupNavigation.Instance.PushAsync(popup));
+
+            phone.Run("back");
+
+            Assert.DoesNotContain(popup, PopupNavigation.Instance.PopupStack);
+            for (int i = 0; i < 10 && PopupNavigation.Instance.PopupStack.Count > 0; i++)
+            {
+                phone.Run("back");
+            }
+            var page = new ContentPage();
+            UiDispatcher.Invoke(() => AppUnderTest.App.mPageCanvas.Navigation.PushAsync(page));
+            Assert.Same(page, Phone.ShownPage());
+
+            phone.Run("back");
+
+            Assert.DoesNotContain(page, AppUnderTest.App.mPageCanvas.Navigation.NavigationStack);
+        }
+
+        [Fact]
+        public void WakeWordSpeaksTheVoiceStringOfTheShownHole()
+        {
+            Phone phone = AppUnderTest.Start();
+            AppUnderTest.GoToHole(phone);
+            string expected = AppUnderTest.App.mPageCanvas.GetVoiceString();
+            Assert.NotEqual("", expected);
+            var output = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                phone.Run("wake");
+                for (int i = 0; i < 50 && !output.ToString().Contains("[speech]"); i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.Contains("[speech] " + expected, output.ToString());
+        }
+
+        [Fact]
+        public void InstallApkResolvesToImpInstallAppAndReadsTheManifestVersion()
+        {
+            AppUnderTest.Start();
+
+            IInstallApk installer = UiDispatcher.Invoke(() => DependencyService.Get<IInstallApk>());
+
+            Assert.IsType<ImpInstallApp>(installer);
+            Assert.Equal("2", UiDispatcher.Invoke(() => installer.GetVersionName()));
+        }
+
+        [Fact]
+        public void PaymentRequestAnswersUnpaid()
+        {
+            AppUnderTest.Start();
+            var subscriber = new object();
+            string answer = null;
+            MessagingCenter.Subscribe<string>(subscriber, "IWeChatPayResult", result => answer = result);
+
+            UiDispatcher.Invoke(() => MessagingCenter.Send(new ClientPay { appid = "wx1", partnerid = "1", prepayid = "2", noncestr = "3", timestamp = "4", sign = "5" }, "IWeChatPay"));
+            MessagingCenter.Unsubscribe<string>(subscriber, "IWeChatPayResult");
+
+            Assert.Equal("-7", answer);
+        }
+    }
+}
