@@ -329,7 +329,6 @@ namespace Host
             try
             {
                 string message = Do(parts, line.Trim());
-                UiDispatcher.WaitIdle();
                 return message == null ? Screen() : message + Environment.NewLine + Screen();
             }
             catch (Exception ex) when (ex is FormatException || ex is ArgumentException || ex is IndexOutOfRangeException)

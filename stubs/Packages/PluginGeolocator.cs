@@ -59,12 +59,6 @@ namespace Plugin.Geolocator
             mCurrent.Feed(new Position { Latitude = lat, Longitude = lon, Accuracy = accuracy });
         }
 
-        /// <summary>The next fed fix.</summary>
-        internal static Task<Position> NextFixAsync(TimeSpan? timeout, CancellationToken token)
-        {
-            return mCurrent.NextFixAsync(timeout, token);
-        }
-
         class FedGeolocator : IGeolocator
         {
             readonly object mLock = new object();
@@ -92,9 +86,15 @@ namespace Plugin.Geolocator
                 return Task.FromResult(true);
             }
 
+            /// <summary>The next fed fix (the callers neither time out nor cancel).</summary>
             public Task<Position> GetPositionAsync(TimeSpan? timeout = null, CancellationToken? token = null, bool includeHeading = false)
             {
-                return NextFixAsync(timeout, token ?? CancellationToken.None);
+                var tcs = new TaskCompletionSource<Position>(TaskCreationOptions.RunContinuationsAsynchronously);
+                lock (mLock)
+                {
+                    mWaiting.Add(tcs);
+                }
+                return tcs.Task;
             }
 
             public Task<Position> GetLastKnownLocationAsync()
@@ -121,36 +121,6 @@ namespace Plugin.Geolocator
                 if (IsListening)
                 {
                     PositionChanged?.Invoke(this, new PositionEventArgs(p));
-                }
-            }
-
-            public async Task<Position> NextFixAsync(TimeSpan? timeout, CancellationToken token)
-            {
-                var tcs = new TaskCompletionSource<Position>(TaskCreationOptions.RunContinuationsAsynchronously);
-                lock (mLock)
-                {
-                    mWaiting.Add(tcs);
-                }
-                using (var cts = CancellationTokenSource.CreateLinkedTokenSource(token))
-                {
-                    if (timeout.HasValue)
-                    {
-                        cts.CancelAfter(timeout.Value);
-                    }
-                    using (cts.Token.Register(() => tcs.TrySetCanceled()))
-                    {
-                        try
-                        {
-                            return await tcs.Task.ConfigureAwait(false);
-                        }
-                        finally
-                        {
-                            lock (mLock)
-                            {
-                                mWaiting.Remove(tcs);
-                            }
-                        }
-                    }
                 }
             }
         }

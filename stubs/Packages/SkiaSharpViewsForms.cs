@@ -1,4 +1,4 @@
-// Stands in for the NuGet package SkiaSharp.Views.Forms: SKCanvasView paints at once into a surface of its laid-out size (3 px per unit) and keeps the last drawing.
+// Stands in for the NuGet package SkiaSharp.Views.Forms: SKCanvasView paints at once into a surface of its laid-out size in device pixels and keeps the last drawing.
 using System;
 using Xamarin.Forms;
 
@@ -18,9 +18,6 @@ namespace SkiaSharp.Views.Forms
 
     public class SKCanvasView : View
     {
-        /// <summary>Device pixels per Forms unit, as on the phone the host plays.</summary>
-        public const double PixelsPerUnit = 3;
-
         readonly object mLock = new object();
         SKImage mLastImage;
 
@@ -51,8 +48,9 @@ namespace SkiaSharp.Views.Forms
         /// <summary>Paints at once on the calling thread; nothing happens before the view has a size.</summary>
         public void InvalidateSurface()
         {
-            int w = (int)(Width * PixelsPerUnit);
-            int h = (int)(Height * PixelsPerUnit);
+            // Device pixels, as the platform view has them.
+            int w = (int)(Width * Device.Info.ScalingFactor);
+            int h = (int)(Height * Device.Info.ScalingFactor);
             if (w <= 0 || h <= 0)
             {
                 return;

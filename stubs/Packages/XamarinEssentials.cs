@@ -27,24 +27,10 @@ namespace Xamarin.Essentials
         public static IEnumerable<ConnectionProfile> ConnectionProfiles => new[] { ConnectionProfile.WiFi };
     }
 
-    public readonly struct DevicePlatform : IEquatable<DevicePlatform>
+    public enum DevicePlatform
     {
-        readonly string mName;
-
-        DevicePlatform(string name)
-        {
-            mName = name;
-        }
-
-        public static DevicePlatform Android { get; } = new DevicePlatform("Android");
-        public static DevicePlatform iOS { get; } = new DevicePlatform("iOS");
-
-        public bool Equals(DevicePlatform other) => mName == other.mName;
-        public override bool Equals(object obj) => obj is DevicePlatform other && Equals(other);
-        public override int GetHashCode() => mName == null ? 0 : mName.GetHashCode();
-        public override string ToString() => mName ?? string.Empty;
-        public static bool operator ==(DevicePlatform left, DevicePlatform right) => left.Equals(right);
-        public static bool operator !=(DevicePlatform left, DevicePlatform right) => !left.Equals(right);
+        Android,
+        iOS,
     }
 
     public static class DeviceInfo
@@ -62,10 +48,7 @@ namespace Xamarin.Essentials
     {
         public GeolocationRequest(GeolocationAccuracy accuracy)
         {
-            DesiredAccuracy = accuracy;
         }
-
-        public GeolocationAccuracy DesiredAccuracy { get; set; }
     }
 
     public class Location
@@ -80,25 +63,13 @@ namespace Xamarin.Essentials
         /// <summary>The next fix the host feeds (Plugin.Geolocator.CrossGeolocator.Feed).</summary>
         public static async Task<Location> GetLocationAsync(GeolocationRequest request, CancellationToken cancelToken)
         {
-            var p = await Plugin.Geolocator.CrossGeolocator.NextFixAsync(null, cancelToken).ConfigureAwait(false);
+            var p = await Plugin.Geolocator.CrossGeolocator.Current.GetPositionAsync(null, cancelToken).ConfigureAwait(false);
             return new Location { Latitude = p.Latitude, Longitude = p.Longitude, Accuracy = p.Accuracy };
         }
     }
 
     public class Locale
     {
-        internal Locale(string language, string country, string name, string id)
-        {
-            Language = language;
-            Country = country;
-            Name = name;
-            Id = id;
-        }
-
-        public string Language { get; }
-        public string Country { get; }
-        public string Name { get; }
-        public string Id { get; }
     }
 
     public class SpeechOptions
@@ -110,11 +81,9 @@ namespace Xamarin.Essentials
 
     public static class TextToSpeech
     {
-        static readonly object mLock = new object();
-
         public static Task<IEnumerable<Locale>> GetLocalesAsync()
         {
-            IEnumerable<Locale> locales = new[] { new Locale("zh", "CN", "中文 (中国)", "zh-CN") };
+            IEnumerable<Locale> locales = new[] { new Locale() };
             return Task.FromResult(locales);
         }
 
@@ -125,10 +94,7 @@ namespace Xamarin.Essentials
             {
                 throw new ArgumentNullException(nameof(text), "Text cannot be null or empty string");
             }
-            lock (mLock)
-            {
-                Console.WriteLine("[speech] " + text);
-            }
+            Console.WriteLine("[speech] " + text);
             return Task.CompletedTask;
         }
     }

@@ -9,11 +9,9 @@ namespace Server
     public class Account
     {
         public string Uid;
-        public string Phone;
         public DateTime? PaidUntil;
         public string Referrer;
         public List<string> Courses = new List<string>();
-        public List<string> ActionLog = new List<string>();
 
         // The paid period: an account that has not paid ran out yesterday.
         public string ValidityDate
@@ -69,7 +67,7 @@ namespace Server
                 mCodes.Remove(phone);
                 if (!mAccounts.TryGetValue(phone, out account))
                 {
-                    account = new Account { Uid = (100001 + mAccounts.Count).ToString(), Phone = phone };
+                    account = new Account { Uid = (100001 + mAccounts.Count).ToString() };
                     mAccounts[phone] = account;
                 }
                 string session = Guid.NewGuid().ToString("N");

@@ -243,19 +243,8 @@ namespace Server
                 }
             });
 
-            app.MapPost("/api/BRIRATECActionLog", (HttpContext ctx, [FromBody] JsonElement[] body) =>
-            {
-                Account account = user(ctx);
-                if (account == null)
-                {
-                    return TokenExpired();
-                }
-                lock (account)
-                {
-                    account.ActionLog.AddRange(body.Select(e => e.GetRawText()));
-                }
-                return Reply(0, "", null);
-            });
+            // The app ignores the reply; nothing reads the log.
+            app.MapPost("/api/BRIRATECActionLog", (HttpContext ctx) => user(ctx) == null ? TokenExpired() : Reply(0, "", null));
 
             // The scanned code: its last 64 characters, the referrer's phone at [49, 60).
             app.MapPost("/api/BRIRATECActiveCode", (HttpContext ctx, [FromBody] ActiveCodeBody body) =>

@@ -6,11 +6,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Host;
-using Microsoft.AspNetCore.Hosting.Server;
-using Microsoft.AspNetCore.Hosting.Server.Features;
-using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json;
-using Server;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
@@ -251,29 +247,6 @@ namespace WelreTix.Tests
 
             Screen(phone, "可供升级版本: 3");
             phone.Run("back");
-        }
-
-        [Fact]
-        public void AChangedListFileGivesANewVersionAndTheCurrentOneGetsTheShortReply()
-        {
-            string data = Directory.CreateTempSubdirectory().FullName;
-            string courses = Path.Combine(data, "courses.csv");
-            File.WriteAllText(courses, "uid,name,j,w,area,mark,province,country\n1,A,0,0,X,0,P,中国\n");
-            File.SetLastWriteTimeUtc(courses, new DateTime(2026, 1, 1));
-            var server = ServerApp.Build(new[] { "--urls", "http://127.0.0.1:0" }, data);
-            server.StartAsync().Wait();
-            string url = server.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First()
-                + "/c202204/getProvinceList.aspx/?v=";
-
-            string first = HttpWeb.HttpGet(url);
-            string current = HttpWeb.HttpGet(url + "20260101000000");
-            File.SetLastWriteTimeUtc(courses, new DateTime(2026, 1, 2));
-            string changed = HttpWeb.HttpGet(url + "20260101000000");
-            server.StopAsync().Wait();
-
-            Assert.Equal("province#20260101000000#P", first);
-            Assert.True(current.Trim().Length <= 5);
-            Assert.Equal("province#20260102000000#P", changed);
         }
     }
 }

@@ -8,8 +8,6 @@ namespace GCYSY.Model
     {
         public int Code { get; set; }
 
-        public string Msg { get; set; }
-
         public string Token { get; set; }
     }
 }

@@ -7,48 +7,38 @@ namespace AndroidX.Core.App
 {
     public class NotificationCompat : Java.Lang.Object
     {
+        /// <summary>
+        /// Notifications show nowhere here: the builder keeps nothing.
+        /// </summary>
         public class Builder : Java.Lang.Object
         {
-            readonly string channelId;
-            string title;
-            string text;
-
             public Builder(Context context, string channelId)
             {
-                this.channelId = channelId;
             }
-
-            public int SmallIcon { get; private set; }
-
-            public bool Ongoing { get; private set; }
 
             public virtual Builder SetContentTitle(string title)
             {
-                this.title = title;
                 return this;
             }
 
             public virtual Builder SetContentText(string text)
             {
-                this.text = text;
                 return this;
             }
 
             public virtual Builder SetSmallIcon(int icon)
             {
-                SmallIcon = icon;
                 return this;
             }
 
             public virtual Builder SetOngoing(bool ongoing)
             {
-                Ongoing = ongoing;
                 return this;
             }
 
             public virtual Notification Build()
             {
-                return new Notification(channelId, title, text);
+                return new Notification();
             }
         }
     }

@@ -25,8 +25,6 @@ namespace Xamarin.Forms
             get { return s_context; }
         }
 
-        public static bool IsInitialized { get; private set; }
-
         public static void Init(global::Android.Content.Context activity, global::Android.OS.Bundle bundle)
         {
             s_context = activity;
@@ -34,11 +32,9 @@ namespace Xamarin.Forms
             Device.PlatformServices = new AndroidPlatformServices();
             Device.Info = new AndroidDeviceInfo();
             Device.SetIdiom(TargetIdiom.Phone);
-            Ticker.SetDefault(new AndroidTicker());
             DependencyService.Register<ResourcesProvider>();
             DependencyService.Register<Deserializer>();
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
-            IsInitialized = true;
         }
     }
 

@@ -279,29 +279,14 @@ namespace Xamarin.Forms.Platform.Android
     {
         protected ViewRenderer(global::Android.Content.Context context)
         {
-            Context = context;
         }
 
-        public global::Android.Content.Context Context { get; }
+        public TView Element { get; }
 
-        public TView Element { get; private set; }
-
-        public TNativeView Control { get; private set; }
-
-        public void SetElement(TView element)
-        {
-            TView old = Element;
-            Element = element;
-            OnElementChanged(new ElementChangedEventArgs<TView>(old, element));
-        }
+        public TNativeView Control { get; }
 
         protected virtual void OnElementChanged(ElementChangedEventArgs<TView> e)
         {
-        }
-
-        protected void SetNativeControl(TNativeView control)
-        {
-            Control = control;
         }
 
         public void Dispose()

@@ -7,8 +7,6 @@ namespace Plugin.CurrentActivity
 {
     public interface ICurrentActivity
     {
-        Activity Activity { get; }
-
         void Init(Activity activity, Bundle bundle);
     }
 
@@ -18,11 +16,8 @@ namespace Plugin.CurrentActivity
 
         class CurrentActivityImplementation : ICurrentActivity
         {
-            public Activity Activity { get; private set; }
-
             public void Init(Activity activity, Bundle bundle)
             {
-                Activity = activity;
             }
         }
     }

@@ -30,8 +30,6 @@ namespace Com.Tencent.MM.Opensdk.Modelmsg
         public class Resp : BaseResp
         {
             public string Code { get; set; }
-
-            public string State { get; set; }
         }
     }
 
@@ -51,10 +49,7 @@ namespace Com.Tencent.MM.Opensdk.Modelmsg
     {
         public WXMediaMessage(IMediaObject mediaObject)
         {
-            MediaObject = mediaObject;
         }
-
-        public IMediaObject MediaObject { get; }
 
         public string Title { get; set; }
 

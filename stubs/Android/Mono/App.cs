@@ -1,12 +1,11 @@
 // Stand-in for Mono.Android's Android.App (Activity, Service, Application, notifications, the manifest attributes), Android.Manifest, Android.OS and Android.Net: the lifecycle methods are called by the host; permissions are granted.
 using System;
-using System.IO;
-using System.Threading;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
+using Xamarin.Forms.Platform.Android;
 
 namespace Android.App
 {
@@ -35,33 +34,14 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ServiceAttribute : Attribute
     {
-        public string Name { get; set; }
-
-        public string Label { get; set; }
-
-        public bool Enabled { get; set; }
-
-        public bool Exported { get; set; }
     }
 
     /// <summary>
-    /// Application.Context: the first Context made in the process, or the one the platform sets
-    /// (Forms.Init sets its activity).
+    /// Application.Context: the activity that Forms.Init was given.
     /// </summary>
     public class Application
     {
-        static Context s_context;
-
-        public static Context Context
-        {
-            get => s_context;
-            set => s_context = value;
-        }
-
-        internal static void SetFirst(Context context)
-        {
-            Interlocked.CompareExchange(ref s_context, context, null);
-        }
+        public static Context Context { get; internal set; }
     }
 
     public class Activity : ContextWrapper
@@ -80,9 +60,7 @@ namespace Android.App
 
         public virtual Intent Intent { get; set; }
 
-        public virtual Window Window => window ?? (window = new Window(this));
-
-        public bool IsFinishing { get; private set; }
+        public virtual Window Window => window ?? (window = new Window());
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -108,10 +86,6 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnDestroy()
-        {
-        }
-
         public virtual void OnBackPressed()
         {
         }
@@ -127,31 +101,20 @@ namespace Android.App
 
         public virtual void Finish()
         {
-            IsFinishing = true;
         }
 
         /// <summary>
-        /// Runs the action on the Forms UI thread when there is one (inline when already on it),
-        /// else at once.
+        /// Runs the action on the UI thread: inline when already on it, else posted to it.
         /// </summary>
         public void RunOnUiThread(Action action)
         {
-            bool post;
-            try
+            if (UiDispatcher.IsUiThread)
             {
-                post = Xamarin.Forms.Device.PlatformServices != null && Xamarin.Forms.Device.IsInvokeRequired;
-            }
-            catch (InvalidOperationException)
-            {
-                post = false;
-            }
-            if (post)
-            {
-                Xamarin.Forms.Device.BeginInvokeOnMainThread(action);
+                action();
             }
             else
             {
-                action();
+                UiDispatcher.Post(action);
             }
         }
 
@@ -167,17 +130,12 @@ namespace Android.App
 
     public enum StartCommandResult
     {
-        StickyCompatibility = 0,
         Sticky = 1,
-        NotSticky = 2,
-        RedeliverIntent = 3,
     }
 
     [Flags]
     public enum StartCommandFlags
     {
-        Redelivery = 1,
-        Retry = 2,
     }
 
     /// <summary>
@@ -193,8 +151,6 @@ namespace Android.App
         protected Service(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
-
-        public bool IsForeground { get; private set; }
 
         public virtual void OnCreate()
         {
@@ -212,49 +168,23 @@ namespace Android.App
 
         public void StartForeground(int id, Notification notification)
         {
-            IsForeground = true;
         }
     }
 
     public class Notification : Java.Lang.Object
     {
-        internal Notification(string channelId, string title, string text)
-        {
-            ChannelId = channelId;
-            Title = title;
-            Text = text;
-        }
-
-        public string ChannelId { get; }
-
-        internal string Title { get; }
-
-        internal string Text { get; }
     }
 
     public enum NotificationImportance
     {
-        None = 0,
-        Min = 1,
-        Low = 2,
         Default = 3,
-        High = 4,
     }
 
     public class NotificationChannel : Java.Lang.Object
     {
         public NotificationChannel(string id, string name, NotificationImportance importance)
         {
-            Id = id;
-            Name = name;
-            Importance = importance;
         }
-
-        public string Id { get; }
-
-        public string Name { get; }
-
-        public NotificationImportance Importance { get; }
     }
 
     public class NotificationManager : Java.Lang.Object
@@ -294,9 +224,6 @@ namespace Android.OS
 
     public enum BuildVersionCodes
     {
-        M = 23,
-        N = 24,
-        O = 26,
         Tiramisu = 33,
     }
 

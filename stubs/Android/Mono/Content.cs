@@ -22,7 +22,6 @@ namespace Android.Content
 
         protected Context()
         {
-            Application.SetFirst(this);
         }
 
         protected Context(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
@@ -87,7 +86,7 @@ namespace Android.Content
                 instance.OnCreate();
             }
             instance.OnStartCommand(service, 0, startId);
-            return new ComponentName(PackageName, type.FullName);
+            return new ComponentName();
         }
 
         /// <summary>
@@ -118,15 +117,6 @@ namespace Android.Content
 
     public class ComponentName : Java.Lang.Object
     {
-        public ComponentName(string pkg, string cls)
-        {
-            PackageName = pkg;
-            ClassName = cls;
-        }
-
-        public string PackageName { get; }
-
-        public string ClassName { get; }
     }
 
     public class ContentValues : Java.Lang.Object
@@ -170,21 +160,17 @@ namespace Android.Content
 
         public global::System.Type ComponentType { get; }
 
-        public ActivityFlags Flags { get; private set; }
-
         public Android.Net.Uri Data { get; private set; }
 
         public string Type { get; private set; }
 
         public virtual Intent SetFlags(ActivityFlags flags)
         {
-            Flags = flags;
             return this;
         }
 
         public virtual Intent AddFlags(ActivityFlags flags)
         {
-            Flags |= flags;
             return this;
         }
 
@@ -258,7 +244,6 @@ namespace Android.Content.PM
 {
     public enum Permission
     {
-        Denied = -1,
         Granted = 0,
     }
 
@@ -274,40 +259,33 @@ namespace Android.Content.PM
 
     public enum ScreenOrientation
     {
-        Unspecified = -1,
-        Landscape = 0,
         Portrait = 1,
     }
 
     public enum LaunchMode
     {
-        Multiple = 0,
         SingleTop = 1,
     }
 
     [Flags]
     public enum PackageInfoFlags
     {
-        None = 0,
     }
 
     public class PackageManager : Java.Lang.Object
     {
         public virtual PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
-            return new PackageInfo(packageName, Android.Content.AndroidManifest.VersionName);
+            return new PackageInfo(Android.Content.AndroidManifest.VersionName);
         }
     }
 
     public class PackageInfo : Java.Lang.Object
     {
-        internal PackageInfo(string packageName, string versionName)
+        internal PackageInfo(string versionName)
         {
-            PackageName = packageName;
             VersionName = versionName;
         }
-
-        public string PackageName { get; }
 
         public string VersionName { get; }
     }

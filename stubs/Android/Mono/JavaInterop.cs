@@ -1,7 +1,5 @@
 // Stand-in for Mono.Android's Java.Interop layer (JniPeerMembers, JniArgumentValue, EventHelper, TypeManager): no Java VM; calls that return an object hand back a new peer, other calls return defaults.
 using System;
-using System.Runtime.InteropServices;
-using Android.Runtime;
 
 namespace Java.Interop
 {
@@ -14,10 +12,7 @@ namespace Java.Interop
     {
         public JavaTypeParametersAttribute(string[] typeParameters)
         {
-            TypeParameters = typeParameters;
         }
-
-        public string[] TypeParameters { get; }
     }
 
     [AttributeUsage(AttributeTargets.Method | AttributeTargets.Constructor)]
@@ -25,10 +20,7 @@ namespace Java.Interop
     {
         public ExportAttribute(string name)
         {
-            Name = name;
         }
-
-        public string Name { get; }
     }
 
     public struct JniObjectReference
@@ -42,59 +34,38 @@ namespace Java.Interop
     }
 
     /// <summary>
-    /// One JNI argument (jvalue): the fields overlap as in the C union.
+    /// One JNI argument: with no Java side to read it, it holds nothing.
     /// </summary>
-    [StructLayout(LayoutKind.Explicit)]
     public struct JniArgumentValue
     {
-        [FieldOffset(0)] bool z;
-        [FieldOffset(0)] int i;
-        [FieldOffset(0)] long j;
-        [FieldOffset(0)] float f;
-        [FieldOffset(0)] IntPtr l;
-
-        public JniArgumentValue(bool value) : this()
+        public JniArgumentValue(bool value)
         {
-            z = value;
         }
 
-        public JniArgumentValue(int value) : this()
+        public JniArgumentValue(int value)
         {
-            i = value;
         }
 
-        public JniArgumentValue(long value) : this()
+        public JniArgumentValue(long value)
         {
-            j = value;
         }
 
-        public JniArgumentValue(float value) : this()
+        public JniArgumentValue(float value)
         {
-            f = value;
         }
 
-        public JniArgumentValue(IntPtr value) : this()
+        public JniArgumentValue(IntPtr value)
         {
-            l = value;
         }
 
-        public JniArgumentValue(IJavaPeerable value) : this()
+        public JniArgumentValue(IJavaPeerable value)
         {
-            l = (value as IJavaObject)?.Handle ?? IntPtr.Zero;
         }
     }
 
     public sealed class JniType
     {
-        public JniType(string name)
-        {
-            Name = name;
-            PeerReference = new JniObjectReference(Peers.NewHandle());
-        }
-
-        public string Name { get; }
-
-        public JniObjectReference PeerReference { get; }
+        public JniObjectReference PeerReference { get; } = new JniObjectReference(Peers.NewHandle());
     }
 
     /// <summary>
@@ -106,7 +77,7 @@ namespace Java.Interop
     {
         public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
         {
-            JniPeerType = new JniType(jniPeerTypeName);
+            JniPeerType = new JniType();
             ManagedPeerType = managedPeerType;
             InstanceMethods = new JniInstanceMethods();
             StaticMethods = new JniStaticMethods();
@@ -239,18 +210,10 @@ namespace Java.Interop
         }
 
         /// <summary>
-        /// mappings holds "java/type:Managed.Type, Assembly" entries.
+        /// No packages are registered (RegisterPackages keeps nothing), so no Java type maps.
         /// </summary>
         public static string LookupTypeMapping(string[] mappings, string javaType)
         {
-            string prefix = javaType + ":";
-            foreach (string m in mappings)
-            {
-                if (m.StartsWith(prefix, StringComparison.Ordinal))
-                {
-                    return m.Substring(prefix.Length);
-                }
-            }
             return null;
         }
     }

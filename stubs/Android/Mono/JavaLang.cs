@@ -34,7 +34,6 @@ namespace Java.Lang
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
             handle = value;
-            Peers.Register(value, this);
         }
 
         public void Dispose()
@@ -45,7 +44,6 @@ namespace Java.Lang
 
         protected virtual void Dispose(bool disposing)
         {
-            Peers.Unregister(handle);
             handle = IntPtr.Zero;
         }
 
@@ -55,18 +53,14 @@ namespace Java.Lang
         }
 
         /// <summary>
-        /// The peer that already owns the handle, or a new peer of T (or of T's Invoker when T is
-        /// abstract or an interface) made through its (IntPtr, JniHandleOwnership) constructor.
+        /// A new peer of T (or of T's Invoker when T is abstract or an interface) made through its
+        /// (IntPtr, JniHandleOwnership) constructor: every handle that reaches here is a fresh one.
         /// </summary>
         public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class
         {
             if (handle == IntPtr.Zero)
             {
                 return null;
-            }
-            if (Peers.Get(handle) is T existing)
-            {
-                return existing;
             }
             Type type = typeof(T);
             if (type.IsInterface || type.IsAbstract)
@@ -105,7 +99,6 @@ namespace Java.Lang
         protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
         {
             handle = value;
-            Peers.Register(value, this);
         }
 
         public void Dispose()
@@ -115,7 +108,6 @@ namespace Java.Lang
 
         protected virtual void Dispose(bool disposing)
         {
-            Peers.Unregister(handle);
             handle = IntPtr.Zero;
         }
     }
@@ -193,11 +185,6 @@ namespace Java.IO
         }
 
         public virtual string AbsolutePath => System.IO.Path.GetFullPath(path);
-
-        public override string ToString()
-        {
-            return path;
-        }
     }
 }
 
@@ -206,10 +193,6 @@ namespace Org.Json
     [Register("org/json/JSONObject", DoNotGenerateAcw = true)]
     public class JSONObject : Java.Lang.Object
     {
-        public JSONObject()
-        {
-        }
-
         protected JSONObject(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }

@@ -1,6 +1,5 @@
-// Stand-in for Mono.Android's Android.Runtime (RegisterAttribute, IJavaObject, JNIEnv, XAPeerMembers, JavaDictionary): handles are numbers handed out here; strings, arrays and maps passed as handles are kept until deleted.
+// Stand-in for Mono.Android's Android.Runtime (RegisterAttribute, IJavaObject, JNIEnv, XAPeerMembers, JavaDictionary): no Java VM; handles are numbers handed out here, and nothing is read back through them.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
 using Java.Interop;
@@ -12,21 +11,11 @@ namespace Android.Runtime
     {
         public RegisterAttribute(string name)
         {
-            Name = name;
         }
 
         public RegisterAttribute(string name, string signature, string connector)
         {
-            Name = name;
-            Signature = signature;
-            Connector = connector;
         }
-
-        public string Name { get; }
-
-        public string Signature { get; }
-
-        public string Connector { get; }
 
         public bool DoNotGenerateAcw { get; set; }
     }
@@ -71,33 +60,29 @@ namespace Android.Runtime
 
     public struct JValue
     {
-        readonly IntPtr l;
-
         public JValue(IntPtr value)
         {
-            l = value;
         }
     }
 
     /// <summary>
-    /// The JNI calls the bindings make. A string, array or map turned into a handle is kept under
-    /// that handle until DeleteLocalRef (or a TransferLocalRef read) frees it.
+    /// The JNI calls the bindings make. With no Java side nothing comes back through a handle:
+    /// a value turned into a handle gets a fresh number, and reading one answers null.
     /// </summary>
     public static class JNIEnv
     {
         public static IntPtr NewString(string text)
         {
-            return text == null ? IntPtr.Zero : Peers.AddValue(text);
+            return text == null ? IntPtr.Zero : Peers.NewHandle();
         }
 
         public static string GetString(IntPtr handle, JniHandleOwnership transfer)
         {
-            return Peers.GetValue(handle, transfer) as string;
+            return null;
         }
 
         public static void DeleteLocalRef(IntPtr handle)
         {
-            Peers.RemoveValue(handle);
         }
 
         public static IntPtr NewGlobalRef(IntPtr handle)
@@ -116,29 +101,20 @@ namespace Android.Runtime
 
         public static IntPtr NewArray<T>(T[] array)
         {
-            return array == null ? IntPtr.Zero : Peers.AddValue(array.Clone());
+            return array == null ? IntPtr.Zero : Peers.NewHandle();
         }
 
         public static Array GetArray(IntPtr handle, JniHandleOwnership transfer, Type elementType)
         {
-            Array array = Peers.GetValue(handle, transfer) as Array;
-            return array == null ? null : (Array)array.Clone();
+            return null;
         }
 
         public static void CopyArray<T>(T[] src, IntPtr dest)
         {
-            if (src != null && Peers.GetValue(dest, JniHandleOwnership.DoNotTransfer) is Array target)
-            {
-                Array.Copy(src, target, Math.Min(src.Length, target.Length));
-            }
         }
 
         public static void CopyArray<T>(IntPtr src, T[] dest)
         {
-            if (dest != null && Peers.GetValue(src, JniHandleOwnership.DoNotTransfer) is Array source)
-            {
-                Array.Copy(source, dest, Math.Min(source.Length, dest.Length));
-            }
         }
 
         public static bool IsInstanceOf(IntPtr handle, IntPtr klass)
@@ -148,7 +124,7 @@ namespace Android.Runtime
 
         public static string GetClassNameFromInstance(IntPtr handle)
         {
-            return Peers.Get(handle)?.GetType().FullName;
+            return null;
         }
 
         public static IntPtr GetObjectClass(IntPtr handle)
@@ -166,16 +142,16 @@ namespace Android.Runtime
         }
     }
 
-    public class JavaDictionary<K, V> : Dictionary<K, V>
+    public class JavaDictionary<K, V>
     {
         public static IDictionary<K, V> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
         {
-            return Peers.GetValue(handle, transfer) as IDictionary<K, V>;
+            return null;
         }
 
         public static IntPtr ToLocalJniHandle(IDictionary<K, V> dictionary)
         {
-            return dictionary == null ? IntPtr.Zero : Peers.AddValue(new Dictionary<K, V>(dictionary));
+            return dictionary == null ? IntPtr.Zero : Peers.NewHandle();
         }
     }
 }
@@ -183,61 +159,16 @@ namespace Android.Runtime
 namespace Java.Interop
 {
     /// <summary>
-    /// The handle table that a Java VM would keep: every peer and every value passed by handle
-    /// gets a fresh non-zero number.
+    /// The handle numbers a Java VM would hand out: every peer and every value passed by handle
+    /// gets a fresh non-zero one.
     /// </summary>
     internal static class Peers
     {
         static long s_next = 0x1000;
-        static readonly ConcurrentDictionary<IntPtr, WeakReference<Android.Runtime.IJavaObject>> s_peers = new ConcurrentDictionary<IntPtr, WeakReference<Android.Runtime.IJavaObject>>();
-        static readonly ConcurrentDictionary<IntPtr, object> s_values = new ConcurrentDictionary<IntPtr, object>();
 
         public static IntPtr NewHandle()
         {
             return new IntPtr(Interlocked.Increment(ref s_next));
-        }
-
-        public static void Register(IntPtr handle, Android.Runtime.IJavaObject peer)
-        {
-            if (handle != IntPtr.Zero)
-            {
-                s_peers[handle] = new WeakReference<Android.Runtime.IJavaObject>(peer);
-            }
-        }
-
-        public static void Unregister(IntPtr handle)
-        {
-            s_peers.TryRemove(handle, out _);
-        }
-
-        public static Android.Runtime.IJavaObject Get(IntPtr handle)
-        {
-            return s_peers.TryGetValue(handle, out var weak) && weak.TryGetTarget(out var peer) ? peer : null;
-        }
-
-        public static IntPtr AddValue(object value)
-        {
-            IntPtr handle = NewHandle();
-            s_values[handle] = value;
-            return handle;
-        }
-
-        public static object GetValue(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
-        {
-            if (handle == IntPtr.Zero)
-            {
-                return null;
-            }
-            if (transfer == Android.Runtime.JniHandleOwnership.TransferLocalRef)
-            {
-                return s_values.TryRemove(handle, out var taken) ? taken : null;
-            }
-            return s_values.TryGetValue(handle, out var value) ? value : null;
-        }
-
-        public static void RemoveValue(IntPtr handle)
-        {
-            s_values.TryRemove(handle, out _);
         }
     }
 }

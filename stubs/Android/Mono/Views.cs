@@ -57,10 +57,6 @@ namespace Android.Graphics.Drawables
 {
     public abstract class Drawable : Java.Lang.Object
     {
-        protected Drawable()
-        {
-        }
-
         protected Drawable(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
@@ -71,7 +67,6 @@ namespace Android.Views
 {
     public enum StatusBarVisibility
     {
-        Visible = 0,
     }
 
     [Flags]
@@ -90,7 +85,6 @@ namespace Android.Views
 
     public enum Keycode
     {
-        Back = 4,
     }
 
     public class KeyEvent : Java.Lang.Object
@@ -99,13 +93,6 @@ namespace Android.Views
 
     public class View : Java.Lang.Object
     {
-        public View(Context context)
-        {
-            Context = context;
-        }
-
-        public Context Context { get; }
-
         public virtual StatusBarVisibility SystemUiVisibility { get; set; }
 
         public virtual void SetBackgroundColor(Color color)
@@ -118,14 +105,7 @@ namespace Android.Views
     /// </summary>
     public class Window : Java.Lang.Object
     {
-        readonly View decorView;
-
-        internal Window(Context context)
-        {
-            decorView = new View(context);
-        }
-
-        public virtual View DecorView => decorView;
+        public virtual View DecorView { get; } = new View();
 
         public virtual void SetStatusBarColor(Color color)
         {
@@ -175,40 +155,26 @@ namespace Android.Webkit
     }
 
     /// <summary>
-    /// A web view that loads nothing: it keeps its settings, client, bridges and last URL.
+    /// A web view that loads nothing.
     /// </summary>
     public class WebView : Android.Views.View
     {
-        readonly System.Collections.Generic.Dictionary<string, Java.Lang.Object> interfaces = new System.Collections.Generic.Dictionary<string, Java.Lang.Object>();
-
-        public WebView(Context context) : base(context)
-        {
-        }
-
         public virtual WebSettings Settings { get; } = new WebSettings();
-
-        public WebViewClient Client { get; private set; }
-
-        public string Url { get; private set; }
 
         public virtual void SetWebViewClient(WebViewClient client)
         {
-            Client = client;
         }
 
         public virtual void AddJavascriptInterface(Java.Lang.Object obj, string name)
         {
-            interfaces[name] = obj;
         }
 
         public virtual void RemoveJavascriptInterface(string name)
         {
-            interfaces.Remove(name);
         }
 
         public virtual void LoadUrl(string url)
         {
-            Url = url;
         }
 
         public virtual void EvaluateJavascript(string script, IValueCallback resultCallback)
@@ -221,10 +187,6 @@ namespace Android.Widget
 {
     public class ImageView : Android.Views.View
     {
-        public ImageView(Context context) : base(context)
-        {
-        }
-
         [Register("android/widget/ImageView$ScaleType", DoNotGenerateAcw = true)]
         public sealed class ScaleType : Java.Lang.Object
         {
@@ -236,15 +198,11 @@ namespace Android.Widget
 
     public class EditText : Android.Views.View
     {
-        public EditText(Context context) : base(context)
-        {
-        }
     }
 
     public enum ToastLength
     {
         Short = 0,
-        Long = 1,
     }
 
     /// <summary>
