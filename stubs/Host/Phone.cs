@@ -12,6 +12,7 @@ using Rg.Plugins.Popup.Services;
 using SkiaSharp.Views.Forms;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
+using MotionEventActions = Android.Views.MotionEventActions;
 using ZXing.Net.Mobile.Forms;
 
 namespace Host

@@ -177,16 +177,8 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    public enum MotionEventActions
-    {
-        Down = 0,
-        Up = 1,
-        Move = 2,
-        Cancel = 3
-    }
-
     /// <summary>The native view of an element on the headless platform: the device's touches arrive here.</summary>
-    public class FormsViewGroup : IEffectControlProvider
+    public class FormsViewGroup : global::Android.Views.ViewGroup, IEffectControlProvider
     {
         public FormsViewGroup(VisualElement element)
         {
@@ -195,11 +187,9 @@ namespace Xamarin.Forms.Platform.Android
 
         public VisualElement Element { get; }
 
-        public event EventHandler<TouchEventArgs> Touch;
-
-        public bool HasTouchListener
+        public new bool HasTouchListener
         {
-            get { return Touch != null; }
+            get { return base.HasTouchListener; }
         }
 
         void IEffectControlProvider.RegisterEffect(Effect effect)
@@ -210,8 +200,7 @@ namespace Xamarin.Forms.Platform.Android
             }
         }
 
-        /// <summary>The view's top-left corner on the screen, in pixels.</summary>
-        public void GetLocationOnScreen(int[] location)
+        public override void GetLocationOnScreen(int[] location)
         {
             double x = 0;
             double y = 0;
@@ -228,37 +217,16 @@ namespace Xamarin.Forms.Platform.Android
             location[1] = (int)Math.Round(y * scale);
         }
 
-        /// <summary>Delivers one touch at a screen point in pixels; true when a listener handled it.</summary>
-        public bool DispatchTouchEvent(MotionEventActions action, int pointerId, float rawX, float rawY)
+        /// <summary>Delivers one touch at a screen point in pixels as a MotionEvent relative to the view; true when a listener handled it.</summary>
+        public bool DispatchTouchEvent(global::Android.Views.MotionEventActions action, int pointerId, float rawX, float rawY)
         {
-            var args = new TouchEventArgs(action, pointerId, rawX, rawY);
-            Touch?.Invoke(this, args);
-            return args.Handled;
-        }
-
-        public class TouchEventArgs : EventArgs
-        {
-            public TouchEventArgs(MotionEventActions action, int pointerId, float rawX, float rawY)
-            {
-                Action = action;
-                PointerId = pointerId;
-                RawX = rawX;
-                RawY = rawY;
-            }
-
-            public MotionEventActions Action { get; }
-
-            public int PointerId { get; }
-
-            public float RawX { get; }
-
-            public float RawY { get; }
-
-            public bool Handled { get; set; }
+            var location = new int[2];
+            GetLocationOnScreen(location);
+            return DispatchTouchEvent(new global::Android.Views.MotionEvent(action, pointerId, rawX - location[0], rawY - location[1]));
         }
     }
 
-    public abstract class PlatformEffect : PlatformEffect<FormsViewGroup, object>
+    public abstract class PlatformEffect : PlatformEffect<global::Android.Views.ViewGroup, global::Android.Views.View>
     {
     }
 

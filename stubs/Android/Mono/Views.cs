@@ -91,13 +91,107 @@ namespace Android.Views
     {
     }
 
+    public enum MotionEventActions
+    {
+        Down = 0,
+        Up = 1,
+        Move = 2,
+        Cancel = 3,
+        PointerDown = 5,
+        PointerUp = 6
+    }
+
+    /// <summary>
+    /// A touch of one pointer, at a point relative to the view, in pixels.
+    /// </summary>
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        readonly int pointerId;
+        readonly float x;
+        readonly float y;
+
+        internal MotionEvent(MotionEventActions action, int pointerId, float x, float y)
+        {
+            ActionMasked = action;
+            this.pointerId = pointerId;
+            this.x = x;
+            this.y = y;
+        }
+
+        public MotionEventActions ActionMasked { get; }
+
+        public int ActionIndex
+        {
+            get { return 0; }
+        }
+
+        public int GetPointerId(int pointerIndex)
+        {
+            return pointerId;
+        }
+
+        public float GetX(int pointerIndex)
+        {
+            return x;
+        }
+
+        public float GetY(int pointerIndex)
+        {
+            return y;
+        }
+    }
+
     public class View : Java.Lang.Object
     {
+        public event EventHandler<TouchEventArgs> Touch;
+
+        internal bool HasTouchListener
+        {
+            get { return Touch != null; }
+        }
+
         public virtual StatusBarVisibility SystemUiVisibility { get; set; }
 
         public virtual void SetBackgroundColor(Color color)
         {
         }
+
+        /// <summary>The view's top-left corner on the screen, in pixels.</summary>
+        public virtual void GetLocationOnScreen(int[] location)
+        {
+            location[0] = 0;
+            location[1] = 0;
+        }
+
+        /// <summary>Raises Touch; true when a listener handled the event.</summary>
+        public virtual bool DispatchTouchEvent(MotionEvent e)
+        {
+            var args = new TouchEventArgs(true, e);
+            EventHandler<TouchEventArgs> touch = Touch;
+            if (touch == null)
+            {
+                return false;
+            }
+            touch(this, args);
+            return args.Handled;
+        }
+
+        public class TouchEventArgs : EventArgs
+        {
+            public TouchEventArgs(bool handled, MotionEvent e)
+            {
+                Handled = handled;
+                Event = e;
+            }
+
+            public MotionEvent Event { get; }
+
+            public bool Handled { get; set; }
+        }
+    }
+
+    public class ViewGroup : View
+    {
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Android.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
@@ -14,14 +15,14 @@ namespace briratec.Droid
     /// </summary>
     public class TouchEffect : PlatformEffect
     {
-        FormsViewGroup view;
+        Android.Views.View view;
         Element formsElement;
         TouchTracking.TouchEffect libTouchEffect;
         readonly int[] twoIntArray = new int[2];
 
         protected override void OnAttached()
         {
-            view = Container;
+            view = Control ?? Container;
             libTouchEffect = (TouchTracking.TouchEffect)Element.Effects.FirstOrDefault(e => e is TouchTracking.TouchEffect);
             if (libTouchEffect != null && view != null)
             {
@@ -38,22 +39,29 @@ namespace briratec.Droid
             }
         }
 
-        void OnTouch(object sender, FormsViewGroup.TouchEventArgs args)
+        void OnTouch(object sender, Android.Views.View.TouchEventArgs args)
         {
-            Point screenPointerCoords = new Point(args.RawX, args.RawY);
-            switch (args.Action)
+            Android.Views.View senderView = (Android.Views.View)sender;
+            MotionEvent motionEvent = args.Event;
+            int pointerIndex = motionEvent.ActionIndex;
+            int id = motionEvent.GetPointerId(pointerIndex);
+            senderView.GetLocationOnScreen(twoIntArray);
+            Point screenPointerCoords = new Point(twoIntArray[0] + motionEvent.GetX(pointerIndex), twoIntArray[1] + motionEvent.GetY(pointerIndex));
+            switch (motionEvent.ActionMasked)
             {
                 case MotionEventActions.Down:
-                    FireEvent(args.PointerId, TouchTracking.TouchActionType.Pressed, screenPointerCoords, true);
+                case MotionEventActions.PointerDown:
+                    FireEvent(id, TouchTracking.TouchActionType.Pressed, screenPointerCoords, true);
                     break;
                 case MotionEventActions.Move:
-                    FireEvent(args.PointerId, TouchTracking.TouchActionType.Moved, screenPointerCoords, true);
+                    FireEvent(id, TouchTracking.TouchActionType.Moved, screenPointerCoords, true);
                     break;
                 case MotionEventActions.Up:
-                    FireEvent(args.PointerId, TouchTracking.TouchActionType.Released, screenPointerCoords, false);
+                case MotionEventActions.PointerUp:
+                    FireEvent(id, TouchTracking.TouchActionType.Released, screenPointerCoords, false);
                     break;
                 case MotionEventActions.Cancel:
-                    FireEvent(args.PointerId, TouchTracking.TouchActionType.Cancelled, screenPointerCoords, false);
+                    FireEvent(id, TouchTracking.TouchActionType.Cancelled, screenPointerCoords, false);
                     break;
             }
             args.Handled = true;
