@@ -5,7 +5,7 @@ namespace Server
     {
         public static void Main(string[] args)
         {
-            ServerApp.Build(args, null).Run();
+            ServerApp.Build(args).Run();
         }
     }
 }

@@ -34,9 +34,9 @@ namespace Server
         };
 
         /// <summary>
-        /// Builds the server. dataDir null means the data/ folder of this project.
+        /// Builds the server on the data/ folder of this project.
         /// </summary>
-        public static WebApplication Build(string[] args, string dataDir)
+        public static WebApplication Build(string[] args)
         {
             string projectDir = typeof(ServerApp).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>()
                 .First(a => a.Key == "ServerProjectDir").Value;
@@ -44,7 +44,7 @@ namespace Server
             builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
             builder.Services.AddSingleton<AccountStore>();
             var app = builder.Build();
-            string data = dataDir ?? Path.Combine(projectDir, "data");
+            string data = Path.Combine(projectDir, "data");
             var store = app.Services.GetRequiredService<AccountStore>();
             MapFiles(app, data);
             MapApi(app, data, store);

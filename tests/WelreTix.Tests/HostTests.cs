@@ -40,7 +40,7 @@ namespace WelreTix.Tests
             {
                 if (s_server == null)
                 {
-                    s_server = ServerApp.Build(new[] { "--urls", "http://127.0.0.1:0" }, null);
+                    s_server = ServerApp.Build(new[] { "--urls", "http://127.0.0.1:0" });
                     s_server.StartAsync().GetAwaiter().GetResult();
                     string url = s_server.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First().TrimEnd('/') + "/";
                     Environment.SetEnvironmentVariable("WELRETIX_URL_A", url);
