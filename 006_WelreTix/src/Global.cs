@@ -6,7 +6,8 @@ namespace WelreTix
     public static class Global
     {
         /// <summary>
-        /// Height of the pay page's frame (PageUserPay); nothing sets it.
+        /// Height of the pay page's frame (PageUserPay): the screen's height in Forms units, set
+        /// by MainActivity.OnCreate.
         /// </summary>
         public static double biasY;
     }

@@ -371,8 +371,8 @@ namespace WelreTix
         }
 
         /// <summary>
-        /// Android Back: closes the top popup if one is shown, else the top page; the canvas at the
-        /// bottom of the stack stays.
+        /// Android Back: closes the top popup if one is shown, else the top page when what it
+        /// uncovers shows something: another page, or the canvas with its grid visible.
         /// </summary>
         public void CloseTopPage()
         {
@@ -384,7 +384,8 @@ namespace WelreTix
                     {
                         await PopupNavigation.Instance.PopAsync(false);
                     }
-                    else if (Navigation.NavigationStack.Count > 1)
+                    else if (Navigation.NavigationStack.Count > 1
+                        && (Navigation.NavigationStack[Navigation.NavigationStack.Count - 2] != this || mGridCanvas.IsVisible))
                     {
                         await Navigation.PopAsync(false);
                     }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using Host;
 using Microsoft.AspNetCore.Builder;
@@ -82,12 +83,28 @@ namespace WelreTix.Tests
         /// </summary>
         public static void GoToHole(Phone phone)
         {
+            if (!s_paid)
+            {
+                Accounts.SendCode(PhoneNumber);
+                Accounts.Login(PhoneNumber, Accounts.CodeSentTo(PhoneNumber), out _);
+                Accounts.SetValidity(PhoneNumber, DateTime.Today.AddYears(1));
+                s_paid = true;
+            }
+            GoTo(phone, PhoneNumber, () => App.mPageCanvas.GetVoiceString() != "");
+        }
+
+        /// <summary>
+        /// From the login page, logs in with the number and goes on toward the sample course's
+        /// hole as a person would, until the condition holds.
+        /// </summary>
+        public static void GoTo(Phone phone, string number, Func<bool> until)
+        {
             UiDispatcher.Invoke(() => App.mPageCanvas.ToPageLogin());
-            for (int step = 0; step < 40 && App.mPageCanvas.GetVoiceString() == ""; step++)
+            for (int step = 0; step < 40 && !until(); step++)
             {
                 string screen = phone.Screen();
                 string page = screen.Split(' ')[1];
-                bool done = page == "PageLogin" ? LogIn(phone, screen)
+                bool done = page == "PageLogin" ? LogIn(phone, number)
                     : page == "PageCover" ? TapText(phone, screen, @"\[image\]")
                     : page == "PageDownApk" ? TapText(phone, screen, "goback")
                     : page == "DlgDownInfo" ? TapText(phone, screen, "取消$")
@@ -101,18 +118,11 @@ namespace WelreTix.Tests
             }
         }
 
-        static bool LogIn(Phone phone, string screen)
+        static bool LogIn(Phone phone, string number)
         {
-            if (!s_paid)
-            {
-                Accounts.SendCode(PhoneNumber);
-                Accounts.Login(PhoneNumber, Accounts.CodeSentTo(PhoneNumber), out _);
-                Accounts.SetValidity(PhoneNumber, DateTime.Today.AddYears(1));
-                s_paid = true;
-            }
-            phone.Run("type 2 " + PhoneNumber);
+            phone.Run("type 2 " + number);
             TapText(phone, phone.Screen(), "获取验证码");
-            phone.Run("type 3 " + Accounts.CodeSentTo(PhoneNumber));
+            phone.Run("type 3 " + Accounts.CodeSentTo(number));
             TapText(phone, phone.Screen(), @"\[checkbox\] off");
             return TapText(phone, phone.Screen(), "登录$");
         }
@@ -133,9 +143,10 @@ namespace WelreTix.Tests
         }
 
         [Fact]
-        public void BackClosesTopPopupElseTopPage()
+        public void BackClosesTopPopupElseTheTopPageWhenWhatItUncoversShowsSomething()
         {
             Phone phone = AppUnderTest.Start();
+            PageCanvas canvas = AppUnderTest.App.mPageCanvas;
             var popup = new PopupPage();
             UiDispatcher.Invoke(() => PopupNavigation.Instance.PushAsync(popup));
 
@@ -146,13 +157,45 @@ namespace WelreTix.Tests
             {
                 phone.Run("back");
             }
+            // The pages pop themselves before they open the next one, so one page stands on the
+            // canvas, which every ToPage method hides.
+            UiDispatcher.Invoke(() => canvas.Navigation.PopToRootAsync(false));
+            UiDispatcher.Invoke(() => canvas.ToPageUserCenter());
+            phone.Screen();
             var page = new ContentPage();
-            UiDispatcher.Invoke(() => AppUnderTest.App.mPageCanvas.Navigation.PushAsync(page));
+            UiDispatcher.Invoke(() => canvas.Navigation.PushAsync(page));
             Assert.Same(page, Phone.ShownPage());
 
             phone.Run("back");
+            Assert.IsType<PageUserCenter>(Phone.ShownPage());
+            phone.Run("back");
+            Assert.IsType<PageUserCenter>(Phone.ShownPage());
+            UiDispatcher.Invoke(() => canvas.SetGridCanvasVisible());
+            phone.Run("back");
 
-            Assert.DoesNotContain(page, AppUnderTest.App.mPageCanvas.Navigation.NavigationStack);
+            Assert.Same(canvas, Phone.ShownPage());
+        }
+
+        [Fact]
+        public void AnUnpaidAccountCannotEnterTheCourse()
+        {
+            Phone phone = AppUnderTest.Start();
+            PageCanvas canvas = AppUnderTest.App.mPageCanvas;
+            FieldInfo loaded = typeof(PageCanvas).GetField("mCourtId_DataLoaded", BindingFlags.Instance | BindingFlags.NonPublic);
+            // The server leaves a new account unpaid; the course detail page waits for the course's data.
+            AppUnderTest.GoTo(phone, "13900000002", () => Phone.ShownPage() is PageCourtDetail);
+            for (int i = 0; i < 150 && (canvas.mbLoadingData || (string)loaded.GetValue(canvas) != "10001"); i++)
+            {
+                System.Threading.Thread.Sleep(200);
+            }
+
+            AppUnderTest.TapText(phone, phone.Screen(), "进入球场");
+
+            string screen = phone.Screen();
+            Assert.StartsWith("--- PageCourtDetail", screen);
+            Assert.Contains("有效期已过，不能继续使用，请升级软件并付费延长使用期", screen);
+            Grid grid = (Grid)typeof(PageCanvas).GetField("mGridCanvas", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas);
+            Assert.False(UiDispatcher.Invoke(() => grid.IsVisible));
         }
 
         [Fact]

@@ -314,7 +314,11 @@ namespace Android.Content.Res
 
 namespace Android.Util
 {
+    /// <summary>The host's screen: 1080 x 2160 px at 3 px per Forms unit (360 x 720 units).</summary>
     public class DisplayMetrics : Java.Lang.Object
     {
+        public int HeightPixels { get; } = 2160;
+
+        public float Density { get; } = 3;
     }
 }

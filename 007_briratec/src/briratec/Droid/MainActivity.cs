@@ -57,6 +57,8 @@ namespace briratec.Droid
             Forms.Init(this, bundle);
             Popup.Init(this);
 
+            // The pay page's frame is as high as the screen, in Forms units.
+            biasY = Resources.DisplayMetrics.HeightPixels / Resources.DisplayMetrics.Density;
             mApp = new App();
             LoadApplication(mApp);
             CrossCurrentActivity.Current.Init(this, bundle);
