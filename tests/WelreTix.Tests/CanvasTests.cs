@@ -173,7 +173,7 @@ namespace WelreTix.Tests
             throw new DirectoryNotFoundException("stubs/Server/data/courses/10001");
         }
 
-        static T Get<T>(PageCanvas canvas, string name)
+        internal static T Get<T>(PageCanvas canvas, string name)
         {
             return (T)typeof(PageCanvas).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(canvas);
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using Host;
 using Microsoft.AspNetCore.Builder;
@@ -181,21 +180,16 @@ namespace WelreTix.Tests
         {
             Phone phone = AppUnderTest.Start();
             PageCanvas canvas = AppUnderTest.App.mPageCanvas;
-            FieldInfo loaded = typeof(PageCanvas).GetField("mCourtId_DataLoaded", BindingFlags.Instance | BindingFlags.NonPublic);
             // The server leaves a new account unpaid; the course detail page waits for the course's data.
             AppUnderTest.GoTo(phone, "13900000002", () => Phone.ShownPage() is PageCourtDetail);
-            for (int i = 0; i < 150 && (canvas.mbLoadingData || (string)loaded.GetValue(canvas) != "10001"); i++)
-            {
-                System.Threading.Thread.Sleep(200);
-            }
+            ServerJobsTests.WaitFor(() => !canvas.mbLoadingData && CanvasTests.Get<string>(canvas, "mCourtId_DataLoaded") == "10001");
 
             AppUnderTest.TapText(phone, phone.Screen(), "进入球场");
 
             string screen = phone.Screen();
             Assert.StartsWith("--- PageCourtDetail", screen);
             Assert.Contains("有效期已过，不能继续使用，请升级软件并付费延长使用期", screen);
-            Grid grid = (Grid)typeof(PageCanvas).GetField("mGridCanvas", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(canvas);
-            Assert.False(UiDispatcher.Invoke(() => grid.IsVisible));
+            Assert.False(UiDispatcher.Invoke(() => CanvasTests.Get<Grid>(canvas, "mGridCanvas").IsVisible));
         }
 
         [Fact]

@@ -83,7 +83,7 @@ namespace WelreTix.Tests
             return typeof(PageCanvas).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
         }
 
-        static void WaitFor(Func<bool> condition)
+        internal static void WaitFor(Func<bool> condition)
         {
             for (int i = 0; i < 150 && !condition(); i++)
             {
