@@ -145,9 +145,10 @@ namespace WelreTix
             };
 
             // A second button with the same image goes into the same cell and is added later, so
-            // it draws on top of closeBut2 and takes its taps; it has no Clicked handler.
+            // it draws on top of closeBut2; it is input transparent so taps reach closeBut2.
             var closeBut = new ImageButton
             {
+                InputTransparent = true,
                 BackgroundColor = Color.FromRgb(230, 230, 230),
                 Margin = new Thickness(5),
                 WidthRequest = 40,
