@@ -147,6 +147,7 @@ namespace WelreTix
 					await PopupNavigation.Instance.PopAsync(false);
 					callback.DlgReturn(sItem, 1);
 				};
+				buttonOk.IsEnabled = false;
 			}
 			else
 			{
