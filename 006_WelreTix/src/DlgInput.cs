@@ -169,6 +169,15 @@ namespace WelreTix
             edtFile.Completed += OnEditorCompleted;//输入完成后的事件
             // Caps typed length at lenMax characters.
             edtFile.MaxLength = lenMax;
+            View viewInput = edtFile;
+            if (bPassword)
+            {
+                var entPwd = new Entry { IsPassword = true, Keyboard = edtFile.Keyboard, Placeholder = sPlaceholder,
+                    HeightRequest = 60, TextColor = Color.Black, FontSize = 26, MaxLength = lenMax, Margin = edtFile.Margin };
+                entPwd.TextChanged += OnEditorTextChanged;
+                entPwd.Completed += (s, e) => { m_Str = entPwd.Text; };
+                viewInput = entPwd;
+            }
             var mGrid2 = new Grid { RowSpacing = 0 };
             mGrid2.Margin = new Thickness(10, 10, 10, 10);
             mGrid2.WidthRequest = width;
@@ -226,7 +235,7 @@ namespace WelreTix
             stackLayout.VerticalOptions = LayoutOptions.Center;
             stackLayout.BackgroundColor = Color.FromRgb(200, 200, 200);
             stackLayout.Children.Add(mGrid1);
-            stackLayout.Children.Add(edtFile);
+            stackLayout.Children.Add(viewInput);
             stackLayout.Children.Add(mGrid2);
 
             Content = stackLayout;
@@ -244,7 +253,7 @@ namespace WelreTix
             });
 
             // This runs right away, before the queued push has executed.
-            edtFile.Focus();
+            viewInput.Focus();
         }
         /// <summary>
         /// Kept per instance. Reusing the same instance starts from the previous text unless it is
