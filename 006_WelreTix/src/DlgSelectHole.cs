@@ -530,6 +530,12 @@ namespace WelreTix
 
             this.mIndexNumSelect = nSelectNum_B;
 
+            // With no letter selected after a course switch, the letter falls back to 0, which is A.
+            if (this.mIndexLetterSelect < 0)
+            {
+                this.mIndexLetterSelect = 0;
+            }
+
             // Worked example: with B selected and button 4 tapped, the hole is 1 * 9 + 3 + 1 = 13.
             this.mIndexHole = this.mIndexLetterSelect * 9 + this.mIndexNumSelect + 1;
 

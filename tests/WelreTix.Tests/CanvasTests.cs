@@ -59,7 +59,7 @@ namespace WelreTix.Tests
         }
 
         [Fact]
-        public void PrevAndNextButtonsChangeTheHole()
+        public void PrevAndNextButtonsAndTheHolePickerChangeTheHole()
         {
             PageCanvas canvas = ShowSampleCourse();
 
@@ -72,6 +72,17 @@ namespace WelreTix.Tests
             Assert.Equal("", canvas.GetVoiceString());
             Press(canvas, "mRectBmpPrev");
             Assert.Equal(9, Get<int>(canvas, "mIndexHole"));
+
+            // In the hole picker, the course name shows the whole course and a number then picks
+            // that hole of A.
+            DlgSelectHole picker = Get<DlgSelectHole>(canvas, "mDlgSelectHole");
+            UiDispatcher.Invoke(() => Call(canvas, "ShowDlg_SelectHole"));
+            UiDispatcher.WaitIdle();
+            Click(picker, "mLableCourtName_SelectHole");
+            Assert.Equal(0, Get<int>(canvas, "mIndexHole"));
+            Click(picker, "mvButtonNum", 2);
+            Assert.Equal(3, Get<int>(canvas, "mIndexHole"));
+            UiDispatcher.Invoke(() => Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopAsync(false));
         }
 
         [Fact]
@@ -157,6 +168,14 @@ namespace WelreTix.Tests
         {
             SKRect r = Get<SKRect>(canvas, rect);
             Assert.True(UiDispatcher.Invoke(() => (bool)Call(canvas, "CheckButton", new Point(r.MidX, r.MidY))));
+            UiDispatcher.WaitIdle();
+        }
+
+        static void Click(DlgSelectHole picker, string button, int index = -1)
+        {
+            object field = typeof(DlgSelectHole).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(picker);
+            var controller = (IButtonController)(index < 0 ? field : ((Button[])field)[index]);
+            UiDispatcher.Invoke(() => controller.SendClicked());
             UiDispatcher.WaitIdle();
         }
 
