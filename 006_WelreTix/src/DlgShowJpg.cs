@@ -11,7 +11,7 @@ namespace WelreTix
     /// </summary>
     public class DlgShowJpg : PopupPage
     {
-        private Label labelDetail;
+        private Label labelDetail = new Label();
 
         /// <summary>
         /// Receives the caller's sItem unchanged plus 0 for the cancel button or 1 for the ok
