@@ -62,8 +62,8 @@ namespace WelreTix
         }
 
         /// <summary>
-        /// Builds an empty 15×8 grid. The button from GridOneButton is discarded, so it is not
-        /// shown in this grid.
+        /// Builds a 15×8 grid. The button from GridOneButton is added to this grid at its
+        /// first cell.
         /// </summary>
         Grid GridMain()
         {
@@ -91,7 +91,7 @@ namespace WelreTix
                      Width = new GridLength(columnList[i], GridUnitType.Star)
                  });
              }
-             GridOneButton("发球台", "c2");
+             grid.Children.Add(GridOneButton("发球台", "c2"));
 
             return grid;
 
