@@ -40,6 +40,7 @@ namespace Rg.Plugins.Popup.Contracts
         Task PushAsync(PopupPage page, bool animate = true);
         Task PopAsync(bool animate = true);
         Task PopAllAsync(bool animate = true);
+        Task RemovePageAsync(PopupPage page, bool animate = true);
     }
 }
 
@@ -123,6 +124,18 @@ namespace Rg.Plugins.Popup.Services
                     Disappear(pages[i]);
                 }
             });
+        }
+
+        public Task RemovePageAsync(PopupPage page, bool animate = true)
+        {
+            lock (mStack)
+            {
+                if (!mStack.Remove(page))
+                {
+                    throw new InvalidOperationException("The page has not been pushed yet or has been removed already");
+                }
+            }
+            return OnMainThread(() => Disappear(page));
         }
 
         static void Disappear(PopupPage page)
