@@ -1,6 +1,7 @@
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using System;
+using System.Linq;
 using System.Threading;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -93,9 +94,9 @@ namespace WelreTix
             Thread.Sleep(6000);
             Device.BeginInvokeOnMainThread(() => {
                 try {
-                    // Pops whatever popup is on top, which may not be this notice if it was
-                    // already closed by a tap or another popup was pushed.
-                    PopupNavigation.Instance.PopAsync(false);
+                    // Removes only this notice, and only if it has not already been closed by a tap.
+                    if (PopupNavigation.Instance.PopupStack.Contains(this))
+                        PopupNavigation.Instance.RemovePageAsync(this, false);
                 }
                 catch (Exception ex) {
                 }
