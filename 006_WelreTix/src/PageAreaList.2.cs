@@ -397,11 +397,14 @@ namespace WelreTix
             // Items are copied into the existing collection instead of replacing it, because the
             // ListView's ItemsSource is bound to that instance from GridMain.
             var dt2 = m_vDataArea;
-            dt2.Clear();
-            for (int i = 0; i < dt.Count; ++i)
+            Device.BeginInvokeOnMainThread(() =>
             {
-                dt2.Add(dt[i]);
-            }
+                dt2.Clear();
+                for (int i = 0; i < dt.Count; ++i)
+                {
+                    dt2.Add(dt[i]);
+                }
+            });
         }
 
         public ListView ListViewAreaN(ObservableCollection<AreaListViewModel> dt)
