@@ -141,11 +141,12 @@ namespace WelreTix
 
                     widthObj = (rightObj - leftObj);
                     double hBmpObj = 1.0 * mHeightBmp * widthObj / mWidthBmp;
-                    // This compares the scaled height against mWidthCanvas, not mHeightCanvas, and
-                    // both the fallback and the centring use the canvas width.
-                    if (hBmpObj < mWidthCanvas)
+                    // If the scaled height would leave bands at the top or bottom, the image is
+                    // heightened to the canvas height and centred horizontally instead, keeping
+                    // the bitmap aspect ratio.
+                    if (hBmpObj < mHeightCanvas)
                     {
-                        hBmpObj = mWidthCanvas;
+                        hBmpObj = mHeightCanvas;
                         widthObj = hBmpObj * mWidthBmp / mHeightBmp;
                         leftObj = -(widthObj - mWidthCanvas) / 2;
                         rightObj = leftObj + widthObj;
@@ -154,15 +155,15 @@ namespace WelreTix
                     double yMid = (m_Green_C.yb + m_Ball.yb) / 2;
                     topObj = mHeightCanvas / 2 - yMid * hBmpObj / mHeightBmp;
                     bottomObj = topObj + hBmpObj;
-                    if (leftObj > 0)
+                    if (topObj > 0)
                     {
-                        rightObj -= leftObj;
-                        leftObj = 0;
+                        bottomObj -= topObj;
+                        topObj = 0;
                     }
-                    else if (rightObj < mWidthCanvas)
+                    else if (bottomObj < mHeightCanvas)
                     {
-                        leftObj += mWidthCanvas - rightObj;
-                        rightObj = mWidthCanvas;
+                        topObj += mHeightCanvas - bottomObj;
+                        bottomObj = mHeightCanvas;
                     }
                 }
             }
