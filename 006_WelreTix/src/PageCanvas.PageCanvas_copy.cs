@@ -713,7 +713,7 @@ namespace WelreTix
             int x = (int)Math.Round(m_Ball.xb);
             int y = (int)Math.Round(m_Ball.yb);
             // A point off the bitmap counts as outside the white line.
-            if (x > mWidthBmp || y > mHeightBmp)
+            if (x >= mWidthBmp || y >= mHeightBmp)
             {
                 return true;
             }
