@@ -657,9 +657,9 @@ namespace WelreTix
                     double widthBmpShow = dRight1 - dLeft1;
                     double heighBmpShow = (1.0 * mHeightBmp) * widthBmpShow / mWidthBmp;
 
-                    if (heighBmpShow < mWidthCanvas)
+                    if (heighBmpShow < mHeightCanvas)
                     {
-                        heighBmpShow = mWidthCanvas;
+                        heighBmpShow = mHeightCanvas;
                         widthBmpShow = (heighBmpShow) * mWidthBmp / mHeightBmp;
                         dLeft1 = -(widthBmpShow - mWidthCanvas) / 2;
                         dRight1 = dLeft1 + widthBmpShow;
@@ -860,9 +860,9 @@ namespace WelreTix
                     }
                     double widthBmpShow = dRight1 - dLeft1;
                     double heighBmpShow = (1.0 * mHeightBmp) * widthBmpShow / mWidthBmp;
-                    if (heighBmpShow < mWidthCanvas)
+                    if (heighBmpShow < mHeightCanvas)
                     {
-                        heighBmpShow = mWidthCanvas;
+                        heighBmpShow = mHeightCanvas;
                         widthBmpShow = (heighBmpShow) * mWidthBmp / mHeightBmp;
                         dLeft1 = -(widthBmpShow - mWidthCanvas) / 2;
                         dRight1 = dLeft1 + widthBmpShow;
