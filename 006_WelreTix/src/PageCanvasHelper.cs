@@ -956,11 +956,13 @@ namespace WelreTix
 
             // The pauses around UnZip are waits before and after extraction. The version file is
             // written only after unzipping, so a failed extraction is not recorded as current.
+            string sPathCourt = Path.GetDirectoryName(mPathName_zip);
+            string sCourtId = Path.GetFileName(sPathCourt);
             Thread.Sleep(2000);
-            ZipArchiveHelper.UnZip(mPathName_zip, mPathCourt);
+            ZipArchiveHelper.UnZip(mPathName_zip, sPathCourt);
             Thread.Sleep(2000);
 
-            string sPath_NowCourtVer = Path.Combine(mPathCourt, mCourtId + ".htm");
+            string sPath_NowCourtVer = Path.Combine(sPathCourt, sCourtId + ".htm");
             MyTool.LocalWriteData(mVerNewData, sPath_NowCourtVer);
 
             LoadCourtNow();
