@@ -23,6 +23,7 @@ namespace WelreTix
         /// </summary>
         string mPngPath = "briratec.U_images.";
         ImageButton mbtnToLogin;
+        int mLoginStarted;
 
 
         public PageCover()
@@ -53,8 +54,8 @@ namespace WelreTix
                 if(!CheckFirst())
                 {
                     // Sleeping on a background thread keeps the cover visible for 3 seconds
-                    // without blocking the UI. A tap on the cover can call BeginLogin earlier, so
-                    // it may run twice.
+                    // without blocking the UI. A tap on the cover can call BeginLogin earlier; the
+                    // login itself still starts only once.
                     System.Threading.Thread th = new System.Threading.Thread(() =>
                     {
                         System.Threading.Thread.Sleep(3000);
@@ -122,6 +123,8 @@ namespace WelreTix
         /// </summary>
         void BeginLogin()
         {
+            if (System.Threading.Interlocked.Exchange(ref mLoginStarted, 1) == 1)
+                return;
             Device.BeginInvokeOnMainThread(() =>  mbtnToLogin.IsEnabled = false);
             System.Threading.Thread th = new System.Threading.Thread(ToLogin);
             th.Start();
