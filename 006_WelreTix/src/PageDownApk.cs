@@ -301,7 +301,14 @@ namespace WelreTix
 			String fileName = System.DateTime.Now.ToString("yyyyMMddHHmmss") + "briratec.apk";
 
 
-			DownApk(urlDown,path,fileName,"");
+			try
+			{
+				DownApk(urlDown,path,fileName,"").GetAwaiter().GetResult();
+			}
+			catch (Exception)
+			{
+				mbDownApk = false;
+			}
 		}
 
 		/// <summary>
@@ -378,6 +385,11 @@ namespace WelreTix
 
 						while (true)
 						{
+							if (!mbDownApk)
+							{
+								break;
+							}
+
 							int length = download.Read(dataBuff, 0, (int)iSizeBuff);
 
 							if (length <= 0)
