@@ -228,6 +228,10 @@ namespace WelreTix
 				{
 					return 403;
 				}
+				if (resMsg.returncode != 0)
+				{
+					return -1;
+				}
 				return 0;
 			}
 			else

@@ -220,7 +220,7 @@ namespace WelreTix.Tests
             string second = Screen(phone, "已绑定推荐人");
             Tap(phone, "\\] 确定$");
 
-            Assert.Contains("已绑定推荐人，请勿重复绑定", second);
+            Assert.Matches("(?m)label 已绑定推荐人$", second);
         }
 
         [Fact]
