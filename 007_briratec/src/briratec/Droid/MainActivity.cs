@@ -139,30 +139,35 @@ namespace briratec.Droid
             //动态申请权限
             if ((int)Build.VERSION.SdkInt >= 23)
             {
+                List<string> needed = new List<string>();
                 if (CheckSelfPermission(Android.Manifest.Permission.AccessCoarseLocation) != Permission.Granted
                 || CheckSelfPermission(Android.Manifest.Permission.AccessFineLocation) != Permission.Granted)
                 {
-                    RequestPermissions(new[] { Android.Manifest.Permission.AccessCoarseLocation, Android.Manifest.Permission.AccessFineLocation }, 1);
+                    needed.AddRange(new[] { Android.Manifest.Permission.AccessCoarseLocation, Android.Manifest.Permission.AccessFineLocation });
                 }
                 if (CheckSelfPermission(Android.Manifest.Permission.RecordAudio) != Permission.Granted)
                 {
-                    RequestPermissions(new string[] { Android.Manifest.Permission.RecordAudio }, 1);
+                    needed.Add(Android.Manifest.Permission.RecordAudio);
                 }
                 if (this.CheckSelfPermission(Android.Manifest.Permission.ChangeWifiState) != Permission.Granted)
                 {
-                    RequestPermissions(new string[] { Android.Manifest.Permission.ChangeWifiState }, 1);
+                    needed.Add(Android.Manifest.Permission.ChangeWifiState);
                 }
                 if (this.CheckSelfPermission(Android.Manifest.Permission.AccessWifiState) != Permission.Granted)
                 {
-                    RequestPermissions(new string[] { Android.Manifest.Permission.AccessWifiState }, 1);
+                    needed.Add(Android.Manifest.Permission.AccessWifiState);
                 }
                 if (CheckSelfPermission(Android.Manifest.Permission.ReadExternalStorage) != Permission.Granted)
                 {
-                    this.RequestPermissions(new string[] { Android.Manifest.Permission.ReadExternalStorage }, 1);
+                    needed.Add(Android.Manifest.Permission.ReadExternalStorage);
                 }
                 if (CheckSelfPermission(Android.Manifest.Permission.WriteExternalStorage) != Permission.Granted)
                 {
-                    RequestPermissions(new string[] { Android.Manifest.Permission.WriteExternalStorage }, 1);
+                    needed.Add(Android.Manifest.Permission.WriteExternalStorage);
+                }
+                if (needed.Count > 0)
+                {
+                    RequestPermissions(needed.ToArray(), 1);
                 }
             }
             else//兼容版本
