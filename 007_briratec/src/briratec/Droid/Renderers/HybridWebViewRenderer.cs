@@ -27,7 +27,7 @@ namespace briratec.Droid.Renderers
             if (e.OldElement != null)
             {
                 Control.RemoveJavascriptInterface("jsBridge");
-                ((HybridWebView)Element).Cleanup();
+                ((HybridWebView)e.OldElement).Cleanup();
             }
 
             if (e.NewElement != null)
@@ -46,7 +46,7 @@ namespace briratec.Droid.Renderers
         {
             if (disposing)
             {
-                ((HybridWebView)Element).Cleanup();
+                ((HybridWebView)Element)?.Cleanup();
             }
             base.Dispose(disposing);
         }
