@@ -37,6 +37,9 @@ namespace wxapi.Droid
                     this.Finish();
                     break;
                 case -1:
+                    MessagingCenter.Send<string>("-1", "IWeChatPayResult");
+                    Device.BeginInvokeOnMainThread(() => { Toast.MakeText(BaseContext, "支付失败", ToastLength.Short).Show(); });
+                    this.Finish();
                     break;
                 case -2:
                     MessagingCenter.Send<string>("-2", "IWeChatPayResult");
@@ -44,6 +47,9 @@ namespace wxapi.Droid
                     this.Finish();
                     break;
                 case -3:
+                    MessagingCenter.Send<string>("-1", "IWeChatPayResult");
+                    Device.BeginInvokeOnMainThread(() => { Toast.MakeText(BaseContext, "支付失败", ToastLength.Short).Show(); });
+                    this.Finish();
                     break;
                 case -4:
                     MessagingCenter.Send<string>("-1", "IWeChatPayResult");
