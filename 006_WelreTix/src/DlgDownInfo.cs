@@ -148,6 +148,7 @@ namespace WelreTix
 					await PopupNavigation.Instance.PopAsync(false);
 					callback.DlgDownInfoReturn(sItem, 1);
 				};
+				buttonOk.IsEnabled = false;
 			}
 			else
 			{
