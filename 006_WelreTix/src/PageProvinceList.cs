@@ -245,11 +245,14 @@ namespace WelreTix
                 }
             }
             ObservableCollection<ProvinceListViewModel> vvc_list_T = mv_vDataProvince[0];
-            vvc_list_T.Clear();
-            for (iIndex = 0; iIndex< vC_ViewModel_Data.Count; ++iIndex)
+            Device.BeginInvokeOnMainThread(() =>
             {
-                vvc_list_T.Add(vC_ViewModel_Data[iIndex]);
-            }
+                vvc_list_T.Clear();
+                for (iIndex = 0; iIndex< vC_ViewModel_Data.Count; ++iIndex)
+                {
+                    vvc_list_T.Add(vC_ViewModel_Data[iIndex]);
+                }
+            });
         }
 
 
