@@ -291,7 +291,7 @@ namespace WelreTix
             if (dy < 0)
                 return false;
 
-            if (x1 > mWidthBmp || x2 > mWidthBmp || y1 > mHeightBmp || y2 > mHeightBmp)
+            if (x1 >= mWidthBmp || x2 >= mWidthBmp || y1 >= mHeightBmp || y2 >= mHeightBmp)
                 return false;
             if (x1 < 0 || x2 < 0 || y1 < 0 || y2 < 0)
                 return false;
@@ -305,9 +305,7 @@ namespace WelreTix
                 for (int y = y1; y <= y2; y++)
                 {
                     int x = (int)(x1 + df * (y - y1));
-                    // mBuf is indexed row-major with mWidthBmp bytes per row. The bounds test
-                    // above allows x or y equal to the width or height, so the endpoints must be
-                    // strictly inside the bitmap to stay in range.
+                    // mBuf is indexed row-major with mWidthBmp bytes per row.
                     int k = y * mWidthBmp + x;
                     if (mBuf[k] != gray)
                     {
