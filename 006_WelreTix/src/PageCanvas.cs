@@ -670,15 +670,15 @@ namespace WelreTix
                     double center_bmp_y = (m_Green_C.yb + m_Ball.yb) / 2d;
                     dUp1 = mHeightCanvas / 2 - center_bmp_y * heighBmpShow / mHeightBmp;
                     dDown1 = dUp1 + heighBmpShow;
-                    if (dLeft1 > 0)
+                    if (dUp1 > 0)
                     {
-                        dRight1 -= dLeft1;
-                        dLeft1 = 0;
+                        dDown1 -= dUp1;
+                        dUp1 = 0;
                     }
-                    else if (dRight1 < mWidthCanvas)
+                    else if (dDown1 < mHeightCanvas)
                     {
-                        dLeft1 += mWidthCanvas - dRight1;
-                        dRight1 = mWidthCanvas;
+                        dUp1 += mHeightCanvas - dDown1;
+                        dDown1 = mHeightCanvas;
                     }
                 }
             }
@@ -870,15 +870,15 @@ namespace WelreTix
                     double center_bmp_y = (m_Drop.yb + m_Ball.yb) / 2d;
                     dUp1 = mHeightCanvas / 2 - center_bmp_y * heighBmpShow / mHeightBmp;
                     dDown1 = dUp1 + heighBmpShow;
-                    if (dLeft1 > 0)
+                    if (dUp1 > 0)
                     {
-                        dRight1 -= dLeft1;
-                        dLeft1 = 0;
+                        dDown1 -= dUp1;
+                        dUp1 = 0;
                     }
-                    else if (dRight1 < mWidthCanvas)
+                    else if (dDown1 < mHeightCanvas)
                     {
-                        dLeft1 += mWidthCanvas - dRight1;
-                        dRight1 = mWidthCanvas;
+                        dUp1 += mHeightCanvas - dDown1;
+                        dDown1 = mHeightCanvas;
                     }
                 }
             }
