@@ -1,4 +1,4 @@
-// The device: starts the app the way Android does (the launcher activity's OnCreate, OnStart, OnResume on the UI thread) and lets a person use it from a terminal (DESIGN.md section 4).
+// The device: starts the app the way Android does (the launcher activity's OnCreate, OnStart, OnResume on the UI thread) and lets a person use it from a terminal.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,4 @@
-// The device's terminal: prints the screen and reads one command a line (DESIGN.md section 4).
+// The device's terminal: prints the screen and reads one command a line.
 using System;
 
 namespace Host

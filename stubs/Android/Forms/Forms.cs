@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Forms.Platform.Android's Forms class (Forms.Init) and ExportRendererAttribute: the headless Forms platform of DESIGN.md section 3.
+// Stand-in for Xamarin.Forms.Platform.Android's Forms class (Forms.Init) and ExportRendererAttribute: the headless Forms platform.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

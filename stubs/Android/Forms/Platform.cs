@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Forms.Platform.Android (FormsAppCompatActivity, renderers, PlatformEffect): the headless Forms platform of DESIGN.md section 3.
+// Stand-in for Xamarin.Forms.Platform.Android (FormsAppCompatActivity, renderers, PlatformEffect): the headless Forms platform.
 using System;
 using System.Collections.Generic;
 using System.Linq;
