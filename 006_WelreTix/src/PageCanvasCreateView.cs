@@ -167,9 +167,9 @@ namespace WelreTix
             // 4.
             if (mIndexHole > 0)
             {
-                CordHole indexMvFairwayPos = mvFairway[(mIndexHole - 1) * 2].m_Hole;
-                mDlgSelectHole.m_sHoleDate = indexMvFairwayPos.sDateHole;
-                mDlgSelectHole.m_sHoleXY = indexMvFairwayPos.sHole;
+                CordHole hole = mvFairway[(mIndexHole - 1) * 2].m_Hole;
+                mDlgSelectHole.m_sHoleDate = hole.sDateHole;
+                mDlgSelectHole.m_sHoleXY = hole.sHole;
 
             }
             else
