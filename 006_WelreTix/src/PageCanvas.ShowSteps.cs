@@ -192,8 +192,8 @@ namespace WelreTix
                 // each side, scaled into bitmap pixels by mAtio_bmp_distance.
                 double yTop = m_Green_C.yb + 200 * mAtio_bmp_distance;
                 double yDn = m_Green_C.yb + 220 * mAtio_bmp_distance;
-                double yLeft = m_Green_C.xb - 25 * mAtio_bmp_distance;
-                double yRight = m_Green_C.xb + 25 * mAtio_bmp_distance;
+                double xLeft = m_Green_C.xb - 25 * mAtio_bmp_distance;
+                double xRight = m_Green_C.xb + 25 * mAtio_bmp_distance;
                 for (i = 0; i < mvMark.Count; i++)
                 {
                     Cord p = mvMark[i];
@@ -204,7 +204,7 @@ namespace WelreTix
                         continue;
                     if (p.yb <= yPt)
                         continue;
-                    if (p.xb <= yLeft || p.xb >= yRight)
+                    if (p.xb <= xLeft || p.xb >= xRight)
                         continue;
                     double d = GetDistanceFromBmp(p, m_Green_C);
                     if (d >= 250)
