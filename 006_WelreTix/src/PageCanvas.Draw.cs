@@ -28,8 +28,8 @@ namespace WelreTix
 
             // Two rings: an outline at radius 8*m_a and a filled dot at 3*m_a, both scaled with
             // the screen factor m_a.
-            mCanvas.DrawCircle ((float)m_Ball.xv, (float)m_Ball.yv, (float)(m_a*8), paintRed);
-            mCanvas.DrawCircle ((float)m_Ball.xv, (float)m_Ball.yv, (float)(m_a*3), paintRedFill);
+            mCanvas.DrawCircle ((float)m_Ball.xv, (float)m_Ball.yv, m_a*8, paintRed);
+            mCanvas.DrawCircle ((float)m_Ball.xv, (float)m_Ball.yv, m_a*3, paintRedFill);
 
             double d1 = Math.Abs(cord.xb - m_Ball.xb);
             double d2 = Math.Abs(cord.yb - m_Ball.yb);
@@ -64,7 +64,7 @@ namespace WelreTix
             int h = (int)(3.6 * xa);
             // Labels start 55*m_a above the point, and later boxes stack one box height lower
             // each.
-            float fY = (float)(-55f * m_a);
+            float fY = -55f * m_a;
             // br says the labels go right of the point; when the point is left of the ball they go
             // on its left so they point away from the ball.
             if(cord.xv < m_Ball.xv) br = false;
@@ -193,7 +193,7 @@ namespace WelreTix
             r.Top = (float)(y - 17 * m_a);
             r.Bottom = r.Top + 34 * m_a;
             mCanvas.DrawRoundRect(r, m_a * 5, m_a * 5, paintGrayFill);
-            mCanvas.DrawText(s, (float)(r.Left + 0.2f * m_a), r.Bottom - 3 * m_a, pa);
+            mCanvas.DrawText(s, r.Left + 0.2f * m_a, r.Bottom - 3 * m_a, pa);
         }
 
         private void ShowTextAtRight_30(String s, double x, double y, SKPaint pa)
@@ -205,7 +205,7 @@ namespace WelreTix
             r.Top = (float)(y - 16 * m_a);
             r.Bottom = r.Top + 27 * m_a;
             mCanvas.DrawRoundRect(r, m_a * 5, m_a * 5, paintGrayFill);
-            mCanvas.DrawText(s, (float)(r.Left + 0.2f * m_a), r.Bottom - 3 * m_a, pa);
+            mCanvas.DrawText(s, r.Left + 0.2f * m_a, r.Bottom - 3 * m_a, pa);
         }
 
         private void ShowTextAtLeft_42(String s, double x, double y, SKPaint pa)
@@ -243,7 +243,7 @@ namespace WelreTix
             r.Top = (float)(y - 15 * m_a);
             r.Bottom = r.Top + 22 * m_a;
             mCanvas.DrawRoundRect(r, m_a * 5, m_a * 5, paintGrayFill);
-            mCanvas.DrawText(s, (float)(r.Left + 1 * m_a), r.Bottom - 3 * m_a, pa);
+            mCanvas.DrawText(s, r.Left + 1 * m_a, r.Bottom - 3 * m_a, pa);
         }
 
         private void ShowTextAtRight_M(String s, double x, double y, SKPaint pa)
@@ -255,7 +255,7 @@ namespace WelreTix
             r.Top = (float)(y - 16 * m_a);
             r.Bottom = r.Top + 22 * m_a;
             mCanvas.DrawRoundRect(r, m_a * 5, m_a * 5, paintGrayFill);
-            mCanvas.DrawText(s, (float)(r.Left + 0.2f * m_a), r.Bottom - 3 * m_a, pa);
+            mCanvas.DrawText(s, r.Left + 0.2f * m_a, r.Bottom - 3 * m_a, pa);
         }
 
         private void ShowTextAtLeft(String s, double x, double y, SKPaint pa)
@@ -306,7 +306,7 @@ namespace WelreTix
             r.Top = (float)(y - 13 * m_a);
             r.Bottom = r.Top + 20 * m_a;
             mCanvas.DrawRoundRect(r, m_a * 5, m_a * 5, paintGrayFill);
-            mCanvas.DrawText(s, (float)(r.Right - 1.5f * m_a), r.Bottom - 3 * m_a, pa);
+            mCanvas.DrawText(s, r.Right - 1.5f * m_a, r.Bottom - 3 * m_a, pa);
         }
 
         private void ShowTextAtRight_30_cn(String s, double x, double y, SKPaint pa)
@@ -320,7 +320,7 @@ namespace WelreTix
             r.Top = (float)(y - 16 * m_a);
             r.Bottom = r.Top + 27 * m_a;
             mCanvas.DrawRoundRect(r, m_a * 5, m_a * 5, paintGrayFill);
-            mCanvas.DrawText(s, (float)(r.Left + 0.2f * m_a), r.Bottom - 3 * m_a, pa);
+            mCanvas.DrawText(s, r.Left + 0.2f * m_a, r.Bottom - 3 * m_a, pa);
         }
 
 
@@ -373,13 +373,13 @@ namespace WelreTix
                         mCanvas.DrawLine(p1, p2, paintBlue);
                         // A white ring marks each point except the last, which gets the red ring
                         // below.
-                        mCanvas.DrawCircle((float)p1.X, (float)p1.Y, rrr1, paintWhite);
+                        mCanvas.DrawCircle(p1.X, p1.Y, rrr1, paintWhite);
                     }
-                    mCanvas.DrawCircle((float)SKPath[SKPath.Count-1].X, (float)SKPath[SKPath.Count-1].Y, rrr2, paintRed);
+                    mCanvas.DrawCircle(SKPath[SKPath.Count-1].X, SKPath[SKPath.Count-1].Y, rrr2, paintRed);
 
                     // The hole name is placed at the midpoint of the first segment.
-                    float xt1 = (float)(SKPath[0].X + SKPath[1].X)/2;
-                    float yt1 = (float)(SKPath[0].Y + SKPath[1].Y)/2;
+                    float xt1 = (SKPath[0].X + SKPath[1].X)/2;
+                    float yt1 = (SKPath[0].Y + SKPath[1].Y)/2;
                     String st = HoleName(hole);
                     mCanvas.DrawText(st, xt1, yt1,
                        paintYellowTextCenter);

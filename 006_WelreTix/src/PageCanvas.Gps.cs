@@ -231,7 +231,7 @@ namespace WelreTix
             System.Threading.Thread.Sleep(1000);
 
             var time = TimeSpan.FromSeconds(0.2);
-            var distance = (double)0.2;
+            var distance = 0.2;
             try
             {
                 if (!mHasPermission)
@@ -638,7 +638,7 @@ namespace WelreTix
             }
 
             // The index is row-major using mWidthBmp.
-            int at = (int)(y * (double)mWidthBmp + x);
+            int at = (int)(y * mWidthBmp + x);
             if (at < 0)
             {
                 return true;
@@ -1349,7 +1349,7 @@ namespace WelreTix
             // in the bitmap (smaller y).
             for (yy = y1; yy <= y0; yy++)
             {
-                xx = (int)((double)x0 + dLikeX * (yy - y0));
+                xx = (int)(x0 + dLikeX * (yy - y0));
                 i = yy * mWidthBmp + xx;
 
                 byte c = mBuf[i];

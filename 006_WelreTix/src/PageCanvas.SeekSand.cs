@@ -778,8 +778,8 @@ public partial class PageCanvas : ContentPage, DlgShowInfo.IDlgCallback
             if (mRectBmpBegin.Width * a1 < mWidthCanvas)
                 a1 = mWidthCanvas / mRectBmpBegin.Width;
         }
-        double xm = (float)(mRectFinger.Left + mRectFinger.Right) / 2;
-        double ym = (float)(mRectFinger.Top + mRectFinger.Bottom) / 2;
+        double xm = (mRectFinger.Left + mRectFinger.Right) / 2;
+        double ym = (mRectFinger.Top + mRectFinger.Bottom) / 2;
 
         double p0x = (float)Math.Round(xm - (xm - mRectBmpBegin.Left) * a1, 1);
         double p0y = (float)Math.Round(ym - (ym - mRectBmpBegin.Top) * a1, 1);

@@ -217,7 +217,7 @@ namespace WelreTix
                 // are recomputed.
                 if (yPt > yTop)
                 {
-                    Cord p = (Cord)mvMark[iPtNearGreen];
+                    Cord p = mvMark[iPtNearGreen];
                     m_Ball.yb = p.yb;
                     m_Ball.xb = p.xb;
                     m_Ball.ya = p.ya;
@@ -533,11 +533,11 @@ namespace WelreTix
 
 
             //画中线点与左平滑点
-            mCanvas.DrawCircle((float)m_Mid.xv, (float)m_Mid.yv, (float)(m_a * 8), paintWhite);
-            mCanvas.DrawCircle((float)m_Mid.xv, (float)m_Mid.yv, (float)(m_a * 3), paintWhiteFill);
+            mCanvas.DrawCircle((float)m_Mid.xv, (float)m_Mid.yv, m_a * 8, paintWhite);
+            mCanvas.DrawCircle((float)m_Mid.xv, (float)m_Mid.yv, m_a * 3, paintWhiteFill);
             //画球和洞
-            mCanvas.DrawCircle((float)m_Ball.xv, (float)m_Ball.yv, (float)(m_a * 8), paintRed);
-            mCanvas.DrawCircle((float)m_Ball.xv, (float)m_Ball.yv, (float)(m_a * 3), paintRedFill);
+            mCanvas.DrawCircle((float)m_Ball.xv, (float)m_Ball.yv, m_a * 8, paintRed);
+            mCanvas.DrawCircle((float)m_Ball.xv, (float)m_Ball.yv, m_a * 3, paintRedFill);
             mCanvas.DrawBitmap(mBmpToFlagCordD, mRectBmpToFlagCordV);
 
             //显示距离
@@ -548,7 +548,7 @@ namespace WelreTix
             {
                 // The height difference is shown with an explicit sign, and nothing is appended
                 // when the difference is zero.
-                double angle = (double)(m_Ball.elevationI - m_Mid.elevationI);
+                double angle = m_Ball.elevationI - m_Mid.elevationI;
                 if (angle > 0)
                     strMid += "+" + angle.ToString();
                 else if (angle < 0)
@@ -569,7 +569,7 @@ namespace WelreTix
                 {
                     // For the hole leg, the mid point's own elevation is shown as the difference,
                     // so elevationI is treated as relative to the hole.
-                    double angle = (double)(m_Mid.elevationI);
+                    double angle = m_Mid.elevationI;
                     if (angle > 0)
                         strMidSide2Hole += "+" + angle.ToString();
                     else if (angle < 0)
@@ -595,13 +595,13 @@ namespace WelreTix
             else
             {
                 //後壁有墙时，两球，两洞
-                mCanvas.DrawCircle((float)m_MidSide.xv, (float)m_MidSide.yv, (float)(m_a * 8), paintWhite);
-                mCanvas.DrawCircle((float)m_MidSide.xv, (float)m_MidSide.yv, (float)(m_a * 3), paintWhiteFill);
+                mCanvas.DrawCircle((float)m_MidSide.xv, (float)m_MidSide.yv, m_a * 8, paintWhite);
+                mCanvas.DrawCircle((float)m_MidSide.xv, (float)m_MidSide.yv, m_a * 3, paintWhiteFill);
 
                 String strMidSide2Ball = GetDistanceFromBmp(m_Mid, m_MidSide).ToString();
                 if (mbHaveHeight)
                 {
-                    double angle = (double)(m_Mid.elevationI - m_MidSide.elevationI);
+                    double angle = m_Mid.elevationI - m_MidSide.elevationI;
                     if (angle > 0)
                         strMidSide2Ball += "+" + angle.ToString();
                     else if (angle < 0)
@@ -615,7 +615,7 @@ namespace WelreTix
                 String strSMidSide2Hole = GetDistanceHoleFromBmp(m_MidSide, m_Hole).ToString();
                 if (mbHaveHeight)
                 {
-                    double angle = (double)(m_MidSide.elevationI);
+                    double angle = m_MidSide.elevationI;
                     if (angle > 0)
                         strSMidSide2Hole += "+" + angle.ToString();
                     else if (angle < 0)
@@ -673,8 +673,8 @@ namespace WelreTix
                 }
                 if (Math.Sqrt(xLine * xLine + yLine * yLine) > 50)
                 {
-                    mCanvas.DrawCircle((float)m_Drop.xv, (float)m_Drop.yv, (float)(m_a * 8), paintRed);
-                    mCanvas.DrawCircle((float)m_Drop.xv, (float)m_Drop.yv, (float)(m_a * 3), paintRedFill);
+                    mCanvas.DrawCircle((float)m_Drop.xv, (float)m_Drop.yv, m_a * 8, paintRed);
+                    mCanvas.DrawCircle((float)m_Drop.xv, (float)m_Drop.yv, m_a * 3, paintRedFill);
 
                     double fDrop = GetDistanceFromBmp(m_Ball, m_Drop);
                     string strFront = fDrop.ToString();
@@ -697,8 +697,8 @@ namespace WelreTix
             mCanvas.DrawLine(p3_1, p3_2, paintWhiteDot);
 
             //画中平点和平滑点
-            mCanvas.DrawCircle((float)m_Mid.xv, (float)m_Mid.yv, (float)(m_a * 3), paintOrchidFill);
-            mCanvas.DrawCircle((float)m_MidSide.xv, (float)m_MidSide.yv, (float)(m_a * 3), paintOrchidFill);
+            mCanvas.DrawCircle((float)m_Mid.xv, (float)m_Mid.yv, m_a * 3, paintOrchidFill);
+            mCanvas.DrawCircle((float)m_MidSide.xv, (float)m_MidSide.yv, m_a * 3, paintOrchidFill);
 
             //显示球中距离
             double fMidBall = GetDistanceFromBmp(m_Ball, m_Mid);
@@ -709,7 +709,7 @@ namespace WelreTix
                 // ball than the mid point. ShowBranch_2 also requires it to be more than 60 away.
                 if (fMidBall - fMidBall2 > 12)
                 {
-                    mCanvas.DrawCircle((float)m_MidSideB.xv, (float)m_MidSideB.yv, (float)(m_a * 3), paintOrchidFill);
+                    mCanvas.DrawCircle((float)m_MidSideB.xv, (float)m_MidSideB.yv, m_a * 3, paintOrchidFill);
                     if (mbRedLineAtLeft)
                         ShowTextAtRight_42(fMidBall2.ToString(), m_MidSideB.xv, m_MidSideB.yv + m_a * 15, paintWhiteText_L);
                     else
@@ -741,7 +741,7 @@ namespace WelreTix
             if (mbHaveHeight)
             {
                 //计算两球高差
-                double angle = (double)(m_Ball.elevationI - m_Mid.elevationI);
+                double angle = m_Ball.elevationI - m_Mid.elevationI;
                 if (angle > 0)
                     strAngleMidBall = "+" + angle.ToString();
                 else if (angle < 0)
@@ -763,8 +763,8 @@ namespace WelreTix
         // 在绿区以外的图
         void ShowBall_1()
         {
-            mCanvas.DrawCircle((float)m_Ball.xv, (float)m_Ball.yv, (float)(m_a * 8), paintRed);
-            mCanvas.DrawCircle((float)m_Ball.xv, (float)m_Ball.yv, (float)(m_a * 3), paintRedFill);
+            mCanvas.DrawCircle((float)m_Ball.xv, (float)m_Ball.yv, m_a * 8, paintRed);
+            mCanvas.DrawCircle((float)m_Ball.xv, (float)m_Ball.yv, m_a * 3, paintRedFill);
 
             //显示球与洞
             int size = (int)(m_a * 3 * 10);
@@ -813,13 +813,13 @@ namespace WelreTix
 
             //C点  球  与 洞
             SKPoint ptc = new SKPoint((float)m_C.xv, (float)m_C.yv);
-            mCanvas.DrawCircle(ptc, (float)(m_a * 3), paintRed);
+            mCanvas.DrawCircle(ptc, m_a * 3, paintRed);
 
             SKPoint pHole = new SKPoint((float)m_Hole.xv, (float)m_Hole.yv);
             SKPoint pBall = new SKPoint((float)m_Ball.xv, (float)m_Ball.yv);
             mCanvas.DrawLine(pHole, pBall, paintRed);
-            mCanvas.DrawCircle(pBall, (float)(m_a * 8), paintRed);
-            mCanvas.DrawCircle(pBall, (float)(m_a * 3), paintRedFill);
+            mCanvas.DrawCircle(pBall, m_a * 8, paintRed);
+            mCanvas.DrawCircle(pBall, m_a * 3, paintRedFill);
 
             //障碍物
             int size = 80;
@@ -875,8 +875,8 @@ namespace WelreTix
             mCanvas.DrawLine(pMid0, pMidSide, paintWhiteDot);
 
             //画中平点和平滑点
-            mCanvas.DrawCircle((float)m_Mid.xv, (float)m_Mid.yv, (float)(m_a * 3), paintOrchidFill);
-            mCanvas.DrawCircle((float)m_MidSide.xv, (float)m_MidSide.yv, (float)(m_a * 3), paintOrchidFill);
+            mCanvas.DrawCircle((float)m_Mid.xv, (float)m_Mid.yv, m_a * 3, paintOrchidFill);
+            mCanvas.DrawCircle((float)m_MidSide.xv, (float)m_MidSide.yv, m_a * 3, paintOrchidFill);
 
             //显示球中距离
             double fMidBall = GetDistanceFromBmp(m_Ball, m_Mid);
@@ -885,7 +885,7 @@ namespace WelreTix
                 double fMidBall2 = GetDistanceFromBmp(m_Ball, m_MidSideB);
                 if (fMidBall2 > 60 && fMidBall - fMidBall2 > 12)
                 {
-                    mCanvas.DrawCircle((float)m_MidSideB.xv, (float)m_MidSideB.yv, (float)(m_a * 3), paintOrchidFill);
+                    mCanvas.DrawCircle((float)m_MidSideB.xv, (float)m_MidSideB.yv, m_a * 3, paintOrchidFill);
                     if (mbRedLineAtLeft)
                         ShowTextAtRight_42(fMidBall2.ToString(), m_MidSideB.xv, m_MidSideB.yv + m_a * 15, paintWhiteText_L);
                     else
@@ -915,7 +915,7 @@ namespace WelreTix
             if (mbHaveHeight)
             {
                 //计算两球高差
-                double angle = (double)(m_Ball.elevationI - m_Mid.elevationI);
+                double angle = m_Ball.elevationI - m_Mid.elevationI;
                 if (angle > 0)
                     strMidBall += "+" + angle.ToString();
                 else if (angle < 0)
