@@ -450,10 +450,8 @@ namespace WelreTix
 
             double xa = x * fc + y * fs;
             double ya = -x * fs + y * fc;
-            double jd = m_C.j + xa * mAtio_j_bmp;
-            double wd = m_C.w - ya * mAtio_w_bmp;
-            j = jd;
-            w = wd;
+            j = m_C.j + xa * mAtio_j_bmp;
+            w = m_C.w - ya * mAtio_w_bmp;
         }
 
         // 以C为中心，fRadian为旋转变量
@@ -468,10 +466,8 @@ namespace WelreTix
 
             double xa = x * fc + y * fs;
             double ya = -x * fs + y * fc;
-            double jd = C.j + xa * mAtio_j_bmp;
-            double wd = C.w - ya * mAtio_w_bmp;
-            j = jd;
-            w = wd;
+            j = C.j + xa * mAtio_j_bmp;
+            w = C.w - ya * mAtio_w_bmp;
         }
 
         void FromXYdistanceToGps_StartCord(out double j, out double w, double xb, double yb)
@@ -485,10 +481,8 @@ namespace WelreTix
 
             double xa = x * fc + y * fs;
             double ya = -x * fs + y * fc;
-            double jd = m_C.j + xa * mAtio_j_bmp;
-            double wd = m_C.w - ya * mAtio_w_bmp;
-            j = jd;
-            w = wd;
+            j = m_C.j + xa * mAtio_j_bmp;
+            w = m_C.w - ya * mAtio_w_bmp;
         }
 
         void FromGpsToXYdistance(ref Cord c, double j, double w)
@@ -830,12 +824,9 @@ namespace WelreTix
             aLog.uid = mCourtId;
             aLog.action = "come";
 
-            ActionLogModel aLog2;
-            aLog2 = aLog;
-
             List<ActionLogModel> vLog = new List<ActionLogModel>
             {
-                aLog2
+                aLog
             }; 
 
             string sInfo = Newtonsoft.Json.JsonConvert.SerializeObject(vLog);

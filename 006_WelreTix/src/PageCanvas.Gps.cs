@@ -307,9 +307,7 @@ namespace WelreTix
         {
             var permissions = Plugin.Permissions.CrossPermissions.Current;
 
-            var cstatus = await permissions.CheckPermissionStatusAsync<Plugin.Permissions.LocationPermission>();
-            Plugin.Permissions.Abstractions.PermissionStatus status;
-            status = cstatus;
+            Plugin.Permissions.Abstractions.PermissionStatus status = await permissions.CheckPermissionStatusAsync<Plugin.Permissions.LocationPermission>();
             if (Plugin.Permissions.Abstractions.PermissionStatus.Granted != status)
             {
                 status = await permissions.RequestPermissionAsync<Plugin.Permissions.LocationPermission>();

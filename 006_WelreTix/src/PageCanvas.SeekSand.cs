@@ -793,9 +793,8 @@ public partial class PageCanvas : ContentPage, DlgShowInfo.IDlgCallback
             // height exactly and centred horizontally.
             if (p1y - p0y < mHeightCanvas || p0y > 0 || p1y < mHeightCanvas - 1)
             {
-                double height = mHeightCanvas;
                 p0y = 0;
-                p1y = height - 1;
+                p1y = mHeightCanvas - 1;
 
 
                 double ww = 1f * mWidthBmp * mHeightCanvas / mHeightBmp;
@@ -807,9 +806,8 @@ public partial class PageCanvas : ContentPage, DlgShowInfo.IDlgCallback
         {
             if (p1x - p0x < mWidthCanvas || p0x > 0 || p1x < mWidthCanvas - 1)
             {
-                double width = mWidthCanvas;
                 p0x = 0;
-                p1x = width - 1;
+                p1x = mWidthCanvas - 1;
 
                 double hh = 1f * mHeightBmp * mWidthCanvas / mWidthBmp;
                 p0y = (mHeightCanvas - hh) / 2;

@@ -770,8 +770,7 @@ namespace WelreTix
             int size = (int)(m_a * 3 * 10);
             paintYellowTextCenter.TextSize = size;
 
-            double ft = mDistanceBall2Hole;
-            string strDis = ft.ToString();
+            string strDis = mDistanceBall2Hole.ToString();
             string strAngleHole = "";
             if (mbHaveHeight)
             {
@@ -839,8 +838,7 @@ namespace WelreTix
                     else if (m_MarkNearBall.xv < m_Ball.xv)
                         bTextAtLeft = false;
 
-                    double fLastDis = mDistanceBall2Hole;
-                    string strDis = fLastDis.ToString();
+                    string strDis = mDistanceBall2Hole.ToString();
                     string strAngleHole = "";
                     if (mbHaveHeight)
                     {

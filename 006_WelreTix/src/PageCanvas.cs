@@ -485,9 +485,8 @@ namespace WelreTix
             {
                 if ((dDown - dUp <= mHeightCanvas) || (dUp >= 0) || (dDown <= mHeightCanvas - 1))
                 {
-                    double a = mHeightCanvas * 1;
                     dUp = 0;
-                    dDown = a - 1;
+                    dDown = mHeightCanvas - 1;
                     double bmpI_widthShow = 1.0 * mWidthBmp * mHeightCanvas / mHeightBmp;
                     dLeft = (mWidthCanvas - bmpI_widthShow) / 2;
                     dRight = dLeft + bmpI_widthShow;
@@ -499,9 +498,8 @@ namespace WelreTix
             {
                 if ((dRight - dLeft <= mWidthCanvas) || (dLeft >= 0) || (dRight <= mWidthCanvas - 1))
                 {
-                    double a = mWidthCanvas;
                     dLeft = 0;
-                    dRight = a - 1;
+                    dRight = mWidthCanvas - 1;
                     double bmpI_heightShow = 1.0 * mHeightBmp * mWidthCanvas / mWidthBmp;
                     dUp = (mHeightCanvas - bmpI_heightShow) / 2;
                     dDown = dUp + bmpI_heightShow;
