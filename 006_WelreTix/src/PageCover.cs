@@ -260,7 +260,7 @@ namespace WelreTix
         {
             DependencyService.Get<IInstallApk>().CloseApp();
         }
-        void xq()
+        void BeginLoginAfterDelay()
         {
             System.Threading.Thread.Sleep(3000);
             BeginLogin();
