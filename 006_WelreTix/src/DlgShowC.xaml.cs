@@ -124,13 +124,13 @@ namespace WelreTix
 
 			} else if (strCancel != "") {
 
-				Button buttonOk = new Button { Style = style, Text = strCancel };
-				buttonOk.Clicked += (sender, args) =>
+				Button buttonCancel = new Button { Style = style, Text = strCancel };
+				buttonCancel.Clicked += (sender, args) =>
 				{
 					/* 関数を抜ける前に、自分自身のポップアップを消す */
 					PopupNavigation.Instance.PopAsync(false);
 				};
-				_grid.Children.Add(buttonOk, 0, 2, 2, 3);
+				_grid.Children.Add(buttonCancel, 0, 2, 2, 3);
 
 			}
 
