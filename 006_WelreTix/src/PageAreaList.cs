@@ -372,8 +372,7 @@ namespace WelreTix
                     try { await Navigation.PopToRootAsync(false); } catch (Exception) { }
                     if (!mbFromCourtList)
                     {
-                        string times = vArea[0];
-                        mPageCanvas.ToPageCourtList(mProvince, times);
+                        mPageCanvas.ToPageCourtList(mProvince, vArea[0]);
                     }
                     else
                     {
@@ -431,8 +430,7 @@ namespace WelreTix
                 try { await Navigation.PopToRootAsync(false); } catch (Exception) { }
             });
             // The tapped district name is passed on together with the current province.
-            string times = tapped.Name;
-            mPageCanvas.ToPageCourtList(mProvince, times);
+            mPageCanvas.ToPageCourtList(mProvince, tapped.Name);
         }
         void OnSelection(object sender, SelectedItemChangedEventArgs e)
         {
