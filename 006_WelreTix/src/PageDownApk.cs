@@ -390,7 +390,7 @@ namespace WelreTix
 								break;
 							}
 
-							int length = download.Read(dataBuff, 0, (int)iSizeBuff);
+							int length = download.Read(dataBuff, 0, iSizeBuff);
 
 							if (length <= 0)
 							{

@@ -1060,7 +1060,7 @@ namespace WelreTix
             }
             // "LoginSuccess" is broadcast even when the request failed. Subscribers then get an
             // empty string and have to check for it.
-            MessagingCenter.Send((object)new object(), "LoginSuccess", strResponseValue);
+            MessagingCenter.Send(new object(), "LoginSuccess", strResponseValue);
             return strResponseValue;
         }
     }
