@@ -121,11 +121,11 @@ namespace WelreTix
             }
             // Rows are top gap, title, list, navigation bar and the iOS row. On other platforms
             // the total is 17 stars, so the list gets 14/17, about 82% of the height.
-            foreach (var width in new double[] {0.8, 1, 14, 1.2, vZhen })
+            foreach (var height in new double[] {0.8, 1, 14, 1.2, vZhen })
             {
                 t_Grid.RowDefinitions.Add(new RowDefinition
                 {
-                    Height = new GridLength(width, GridUnitType.Star)
+                    Height = new GridLength(height, GridUnitType.Star)
                 });
             }
 
