@@ -304,9 +304,9 @@ namespace WelreTix
                         return null;
                     }
                     List<Object> list = new List<Object>();
-                    foreach (var cookie in info)
+                    foreach (var item in info)
                     {
-                        list.Add(cookie);
+                        list.Add(item);
                     }
                     return list;
                 }
