@@ -20,7 +20,7 @@ namespace briratec.Droid.Renderers.Login
             mAlicomAuthHelper = PhoneNumberAuthHelper.GetInstance(Android.App.Application.Context, myPnsResultListener);// 获取一键登录实例
             string AndiodKey = "YOUR_ALIYUN_AUTH_SDK_SECRET";
             mAlicomAuthHelper.SetAuthSDKInfo(AndiodKey);// 设置加密秘钥，必要的步骤，缺少此设置将直接导致获取本机号码校验失败。其中sk 即为阿里云控制台上传包名相对应的加密秘钥。
-            mAlicomAuthHelper.CheckEnvAvailable(2);// 检测当前设置下终端环境是否支持一键登录。
+            mAlicomAuthHelper.CheckEnvAvailable(PhoneNumberAuthHelper.ServiceTypeLogin);// 检测当前设置下终端环境是否支持一键登录。
             return true;
         }
 
