@@ -31,12 +31,11 @@ namespace WelreTix
         /// <returns></returns>
         public bool InstallApk(string apkPath)
         {
-            string apk_path = apkPath;
             try
             {
                 Intent intent = new Intent(Intent.ActionView);
                 Android.Net.Uri uri;//定义Uri
-                Java.IO.File file = new Java.IO.File(apk_path);//创建文件
+                Java.IO.File file = new Java.IO.File(apkPath);//创建文件
                 string type = "application/vnd.android.package-archive";
                 Context context = Android.App.Application.Context;
                 if ((int)Build.VERSION.SdkInt < 24)
@@ -119,9 +118,7 @@ namespace WelreTix
         public string GetPath()
         {
             string dirType = Android.OS.Environment.DirectoryDownloads;
-            string path = Path.Combine(Android.App.Application.Context.GetExternalFilesDir(dirType).AbsolutePath, "apkdown");
-
-            return path;
+            return Path.Combine(Android.App.Application.Context.GetExternalFilesDir(dirType).AbsolutePath, "apkdown");
         }
     }
 }

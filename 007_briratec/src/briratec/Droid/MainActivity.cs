@@ -109,8 +109,7 @@ namespace briratec.Droid
                 .SetContentText(contentText)
                 .SetSmallIcon(Resource.Mipmap.icon)
                 .SetOngoing(true);
-            var notification = builder.Build();
-            return notification;
+            return builder.Build();
         }
 
         public static void StartServer(Context context, Intent intent)
