@@ -16,7 +16,7 @@ namespace Com.Nirvana.Tools.Logger.Upload {
 		// In Java this takes a List of T extends ACMRecord. Generics are erased in the binding, so
 		// elements are not type-checked on the managed side. The bool is returned straight from
 		// the Java method.
-		[global::Android.Runtime.Register ("upload", "(Ljava/util/List;)Z", "GetUpload_Ljava_util_List_Handler:Com.Nirvana.Tools.Logger.Upload.IACMUploadInvoker, TalriLor")]
+		[global::Android.Runtime.Register ("upload", "(Ljava/util/List;)Z", "GetUpload_Ljava_util_List_Handler:Com.Nirvana.Tools.Logger.Upload.IACMUploadInvoker, Com.Nirvana.Tools.Logger")]
 		bool Upload (global::System.Collections.IList? p0);
 
 	}

@@ -15,12 +15,12 @@ namespace Com.Nirvana.Tools.Jsoner
         /// </summary>
         bool IsExcluded {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.nirvana.tools.jsoner']/interface[@name='JsonerTag']/method[@name='isExcluded' and count(parameter)=0]"
-            [Register("isExcluded", "()Z", "GetIsExcludedHandler:Com.Nirvana.Tools.Jsoner.IJsonerTagInvoker, IxtaTro")]
+            [Register("isExcluded", "()Z", "GetIsExcludedHandler:Com.Nirvana.Tools.Jsoner.IJsonerTagInvoker, Com.Nirvana.Tools")]
             get;
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.nirvana.tools.jsoner']/interface[@name='JsonerTag']/method[@name='keyName' and count(parameter)=0]"
-        [Register("keyName", "()Ljava/lang/String;", "GetKeyNameHandler:Com.Nirvana.Tools.Jsoner.IJsonerTagInvoker, IxtaTro")]
+        [Register("keyName", "()Ljava/lang/String;", "GetKeyNameHandler:Com.Nirvana.Tools.Jsoner.IJsonerTagInvoker, Com.Nirvana.Tools")]
         string KeyName();
 
     }

@@ -13,7 +13,7 @@ namespace Com.Nirvana.Tools.Requestqueue
         /// </summary>
         bool IsTimeout {
             // Metadata.xml XPath method reference: path="/api/package[@name='com.nirvana.tools.requestqueue']/interface[@name='Response']/method[@name='isTimeout' and count(parameter)=0]"
-            [Register("isTimeout", "()Z", "GetIsTimeoutHandler:Com.Nirvana.Tools.Requestqueue.IResponseInvoker, IxtaTro")]
+            [Register("isTimeout", "()Z", "GetIsTimeoutHandler:Com.Nirvana.Tools.Requestqueue.IResponseInvoker, Com.Nirvana.Tools")]
             get;
         }
 

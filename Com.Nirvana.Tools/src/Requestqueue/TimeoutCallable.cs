@@ -13,7 +13,7 @@ namespace Com.Nirvana.Tools.Requestqueue
     {
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.nirvana.tools.requestqueue']/interface[@name='TimeoutCallable']/method[@name='onTimeout' and count(parameter)=0]"
-        [Register("onTimeout", "()Ljava/lang/Object;", "GetOnTimeoutHandler:Com.Nirvana.Tools.Requestqueue.ITimeoutCallableInvoker, IxtaTro")]
+        [Register("onTimeout", "()Ljava/lang/Object;", "GetOnTimeoutHandler:Com.Nirvana.Tools.Requestqueue.ITimeoutCallableInvoker, Com.Nirvana.Tools")]
         global::Java.Lang.Object OnTimeout();
 
     }

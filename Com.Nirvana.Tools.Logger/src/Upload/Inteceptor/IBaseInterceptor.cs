@@ -13,7 +13,7 @@ namespace Com.Nirvana.Tools.Logger.Upload.Inteceptor {
 		/// property, which is why the Register attribute sits on the getter.
 		/// </summary>
 		bool IsAllowUploading {
-			[global::Android.Runtime.Register ("isAllowUploading", "()Z", "GetIsAllowUploadingHandler:Com.Nirvana.Tools.Logger.Upload.Inteceptor.IBaseInterceptorInvoker, TalriLor")] get;
+			[global::Android.Runtime.Register ("isAllowUploading", "()Z", "GetIsAllowUploadingHandler:Com.Nirvana.Tools.Logger.Upload.Inteceptor.IBaseInterceptorInvoker, Com.Nirvana.Tools.Logger")] get;
 		}
 	}
 }
