@@ -241,6 +241,7 @@ namespace WelreTix
         {
             string agree = System.IO.Path.Combine(mPageCanvas.mLocalAppDataPath, "CheckFirst.b");
             MyTool.LocalWriteData("agress", agree);
+            new System.Threading.Thread(BeginLoginAfterDelay).Start();
         }
 
         /// <summary>
