@@ -635,7 +635,7 @@ namespace WelreTix
                     city = job["city"].ToString(),
                     country = job["country"].ToString(),
                     headimgurl = job["headimgurl"].ToString(),
-                    privilege = job["province"].ToString(),
+                    privilege = job["privilege"].ToString(),
                     unionid = job["unionid"].ToString(),
                     access_token = access_token
                 };
@@ -651,11 +651,8 @@ namespace WelreTix
                 userInfos.openid = job["openid"].ToString();
                 // WeChat sign-in gives no phone number, so a placeholder tail is stored.
                 userInfos.phonenum = "手机尾号:" + "暂无";
-                // The result of the login call is not checked. The built model is returned even
-                // when the server login fails, and null only when parsing or the user-info call
-                // throws.
-                Server_accountLogin(simple, third);
-                return simple;
+                // Null when the server refuses the login, or when parsing or the user-info call throws.
+                return Server_accountLogin(simple, third) ? simple : null;
             }
             catch
             {
