@@ -922,17 +922,13 @@ namespace WelreTix
                 while (readSize > 0)
                 {
                     writeStream.Write(buffer, 0, readSize);                // 写入本地文件
-
-                    readSize = remoteStream.Read(buffer, 0, buffer.Length);  // 再次读网络文件 
-                    // The count is increased after the next read, so the first chunk is never
-                    // counted. For example, with 3 chunks of 4096 bytes totaling 12288, the last
-                    // step shows 8192/12288, about 67%, before the final read of 0.
                     lTotalRealGet += readSize;
 
                     double db = (double)lTotalRealGet / (double)lTotal;
                     string sDb = ((int)Math.Round(100 * db)).ToString() + "%";
                     mPageCourtDetail.ShowProgress(db, sDb);
 
+                    readSize = remoteStream.Read(buffer, 0, buffer.Length);  // 再次读网络文件 
                 }
                 writeStream.Close();
                 remoteStream.Close();
