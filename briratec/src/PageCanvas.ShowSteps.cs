@@ -59,11 +59,10 @@ namespace WelreTix
 
             //计算出矩形左右边
             double leftObj = 0;
-            double topObj = mHeightCanvas;
-            double rightObj = 0;
-            double bottomObj = mWidthCanvas;
-            // With zero height, the default rectangle (0, canvas height, 0, canvas width) is used
-            // as-is, which avoids dividing by yDn - yUp below.
+            double topObj = 0;
+            double rightObj = mWidthCanvas;
+            double bottomObj = mHeightCanvas;
+            // With zero height, the whole canvas is used, which avoids dividing by yDn - yUp below.
             if (height != 0)
             {
 
