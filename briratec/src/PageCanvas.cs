@@ -13,8 +13,7 @@ namespace WelreTix
     {
         public Xamarin.Forms.ImageSource GetImageSource_j(String fn)
         {
-            // The whole file is read into memory. The returned source gives the same MemoryStream
-            // each time it asks for the stream.
+            // The whole file is read into memory; each request for the stream gets a new one over it.
             using (FileStream fileStream = new FileStream(fn, FileMode.Open, FileAccess.Read))
             {
                 byte[] bytes = new byte[fileStream.Length];
@@ -22,8 +21,7 @@ namespace WelreTix
                 Jpg999_j(ref bytes);
                 fileStream.Dispose();
                 fileStream.Close();
-                Stream stream = new MemoryStream(bytes);
-                return Xamarin.Forms.ImageSource.FromStream(() => stream);
+                return Xamarin.Forms.ImageSource.FromStream(() => new MemoryStream(bytes));
             }
         }
 
