@@ -1317,11 +1317,11 @@ namespace WelreTix
             int y = (int)m_Mid.yb;
             y0 = (int)m_Mid.yb;
             x0 = (int)m_Mid.xb;
-            if (x0 < 0 || x0 > mWidthBmp)
+            if (x0 < 0 || x0 >= mWidthBmp)
             {
                 return false;
             }
-            if (y0 < 0 || y0 > mHeightBmp)
+            if (y0 < 0 || y0 >= mHeightBmp)
             {
                 return false;
             }
@@ -1329,11 +1329,11 @@ namespace WelreTix
             //终点
             y1 = (int)m_MidSide.yb;
             x1 = (int)m_MidSide.xb;
-            if (x1 < 0 || x1 > mWidthBmp)
+            if (x1 < 0 || x1 >= mWidthBmp)
             {
                 return false;
             }
-            if (y1 < 0 || y1 > mHeightBmp)
+            if (y1 < 0 || y1 >= mHeightBmp)
             {
                 return false;
             }

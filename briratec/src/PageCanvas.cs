@@ -1004,7 +1004,7 @@ namespace WelreTix
             int y0 = (int)Math.Round(m_Ball.yb);
 
             // Both the ball and the mid point must lie inside the bitmap, or no search is made.
-            if ((x1 > mWidthBmp) || (x0 > mWidthBmp) || (y1 > mHeightBmp) || (y0 > mHeightBmp))
+            if ((x1 >= mWidthBmp) || (x0 >= mWidthBmp) || (y1 >= mHeightBmp) || (y0 >= mHeightBmp))
             {
                 return;
             }
