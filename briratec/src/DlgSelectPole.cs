@@ -4,6 +4,7 @@ using Rg.Plugins.Popup.Services;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Xamarin.Forms;
@@ -277,6 +278,12 @@ namespace WelreTix
             string sTypeOld = "";
             List<string> v = null;
             int y = 1;
+            // A redraw replaces the headings and club buttons of rows 1 to 11 drawn before.
+            foreach (View old in mGrid.Children.Where(c => Grid.GetRow(c) > 0 && Grid.GetRow(c) < 12).ToList())
+            {
+                mGrid.Children.Remove(old);
+            }
+            mvGridButton.Clear();
 
             String[] sInfo = msPoleButton.Split('#');
             // Starts at 1, so the first '#' field of the list is never read as a club.
@@ -310,17 +317,8 @@ namespace WelreTix
                 ShowPoleButton_Local_sub_a(vSelectStr, sTypeOld, v, ref y);
             }
 
-            // The count is recomputed from the restored selections without calling
-            // GridButtonPressed, so the 14-club lock is not applied here.
-            mN = 0;
-            for (int k = 0; k < mvGridButton.Count; k++)
-            {
-                if (mvGridButton[k].bSelected)
-                {
-                    mN++;
-                }
-            }
-            mLabelNum.Text = mN.ToString();
+            // Recounts the restored selections and applies the 14-club lock.
+            GridButtonPressed(true);
 
         }
 
@@ -403,21 +401,22 @@ namespace WelreTix
             string s = HttpWeb.HttpGet(mPageCanvas.mUrlPoleButtonVer).Trim();
             if (msPoleButtonVer != s && s.Length > 5)
             {
-                msPoleButtonVer = s;
+                string sVer = s;
                 string sPath = Path.Combine(mLocalAppDataPath, "PoleButtonVer.b");
-                // The new version is saved before the list is fetched. If the fetch then returns
-                // empty, the saved version still marks this list as current and it is not fetched
-                // again.
-                MyTool.LocalWriteData(s, sPath);
                 s = HttpWeb.HttpGet(mPageCanvas.mUrlPoleButton).Trim();
+                // The new version is saved only once its list came back, so an empty reply is
+                // fetched again next time.
+                if (s != "")
+                {
+                    msPoleButtonVer = sVer;
+                    MyTool.LocalWriteData(sVer, sPath);
+                }
                 if (s != "" && msPoleButton != s)
                 {
                     msPoleButton = s;
                     sPath = Path.Combine(mLocalAppDataPath, "PoleButton.b");
                     MyTool.LocalWriteData(s, sPath);
 
-                    // Redrawing adds new buttons without removing the old ones, so mvGridButton
-                    // and the grid grow with each refresh.
                     ShowPoleButton_Local();
                 }
             }
