@@ -265,14 +265,20 @@ namespace WelreTix
                 Padding = 0,
                 };
 
-            // Each click creates a new selection popup that shares this page's canvas. The club
-            // list on this page is not reloaded afterwards.
+            // Each click creates a new selection popup that shares this page's canvas. When it
+            // closes, this page's club buttons are rebuilt from the saved selection.
             btn_Sel.Clicked += (object sender, EventArgs args) =>
             {
                 Xamarin.Forms.Device.BeginInvokeOnMainThread(() =>
                 {
                     DlgSelectPole dlg = new DlgSelectPole();
                     dlg.mPageCanvas = mPageCanvas;
+                    dlg.Disappearing += (s, e) =>
+                    {
+                        foreach (DlgRecordStart_GridButton old in mvGridButton)
+                            grid.Children.Remove(old.grid);
+                        AddPolesGridButton(grid);
+                    };
                     dlg.BeginShow();
 
                 }
