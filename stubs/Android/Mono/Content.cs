@@ -90,6 +90,14 @@ namespace Android.Content
         }
 
         /// <summary>
+        /// Below API 26 the app starts its service this way; here it runs as a foreground one does.
+        /// </summary>
+        public virtual ComponentName StartService(Intent service)
+        {
+            return StartForegroundService(service);
+        }
+
+        /// <summary>
         /// The app's external files folder (of the given type), made if missing, under the host
         /// user's LocalApplicationData.
         /// </summary>

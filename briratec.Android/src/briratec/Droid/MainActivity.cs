@@ -114,9 +114,12 @@ namespace briratec.Droid
 
         public static void StartServer(Context context, Intent intent)
         {
-            // This call needs API 26 or later, and Android requires the started service to call
-            // StartForeground shortly afterwards.
-            context.StartForegroundService(intent);
+            // A foreground service needs API 26 or later, and Android requires the started service
+            // to call StartForeground shortly afterwards; older versions start a plain service.
+            if ((int)Build.VERSION.SdkInt >= 26)
+                context.StartForegroundService(intent);
+            else
+                context.StartService(intent);
         }
 
         /// <summary>
