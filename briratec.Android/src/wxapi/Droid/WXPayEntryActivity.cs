@@ -7,7 +7,7 @@ using Xamarin.Forms;
 
 namespace wxapi.Droid
 {
-    [Activity(Label = "WelreTix", Name = "com.velbetra.golfhelper.wxapi.WXPayEntryActivity", Exported = true, LaunchMode = Android.Content.PM.LaunchMode.SingleTop, Theme = "@android:style/Theme.Translucent")]
+    [Activity(Label = "WelreTix", Name = "com.jalvivio.briratec.android.user.wxapi.WXPayEntryActivity", Exported = true, LaunchMode = Android.Content.PM.LaunchMode.SingleTop, Theme = "@android:style/Theme.Translucent")]
     public class WXPayEntryActivity : Activity, IWXAPIEventHandler
     {
         readonly string appID = "YOUR_WECHAT_APP_ID";
