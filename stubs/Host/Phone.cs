@@ -365,12 +365,9 @@ namespace Host
                 case "touch":
                     return Touch(new[] { new Point(Number(parts, 1), Number(parts, 2)) });
                 case "drag":
-                    {
-                        var from = new Point(Number(parts, 1), Number(parts, 2));
-                        var to = new Point(Number(parts, 3), Number(parts, 4));
-                        var points = Enumerable.Range(0, 11).Select(i => new Point(from.X + (to.X - from.X) * i / 10, from.Y + (to.Y - from.Y) * i / 10)).ToArray();
-                        return Touch(points);
-                    }
+                    return Touch(Steps(parts, 1, 3));
+                case "pinch":
+                    return Touch(Steps(parts, 1, 5), Steps(parts, 3, 7));
                 case "gps":
                     CrossGeolocator.Feed(Number(parts, 1), Number(parts, 2), parts.Length > 3 ? Number(parts, 3) : 5);
                     return null;
@@ -381,7 +378,7 @@ namespace Host
                 case "png":
                     return Png(line.Split(new[] { ' ' }, 2)[1].Trim());
                 default:
-                    return "? commands: tap N, type N TEXT, back, touch X Y, drag X1 Y1 X2 Y2, gps LAT LON [ACC], wake, scan TEXT, png FILE, quit";
+                    return "? commands: tap N, type N TEXT, back, touch X Y, drag X1 Y1 X2 Y2, pinch X1 Y1 X2 Y2 X3 Y3 X4 Y4, gps LAT LON [ACC], wake, scan TEXT, png FILE, quit";
             }
         }
 
@@ -439,26 +436,46 @@ namespace Host
             });
         }
 
-        /// <summary>Presses at the first point, moves through the others and releases at the last, on the effect's view under the point.</summary>
-        string Touch(Point[] points)
+        /// <summary>Ten even steps from the point at parts[from] to the one at parts[to].</summary>
+        static Point[] Steps(string[] parts, int from, int to)
+        {
+            var a = new Point(Number(parts, from), Number(parts, from + 1));
+            var b = new Point(Number(parts, to), Number(parts, to + 1));
+            return Enumerable.Range(0, 11).Select(i => new Point(a.X + (b.X - a.X) * i / 10, a.Y + (b.Y - a.Y) * i / 10)).ToArray();
+        }
+
+        /// <summary>
+        /// Each finger (pointer id i for path i) presses at its path's first point, in turn; all
+        /// move together through the paths' other points; then they release at the last, the last
+        /// finger first; on the effect's view under the first finger.
+        /// </summary>
+        string Touch(params Point[][] fingers)
         {
             return UiDispatcher.Invoke(() =>
             {
                 Page page = ShownPage();
                 LayoutPage(page);
-                FormsViewGroup target = TouchTarget(page, points[0]);
+                Point first = fingers[0][0];
+                FormsViewGroup target = TouchTarget(page, first);
                 if (target == null)
                 {
-                    return "? no touch area under " + points[0].X + "," + points[0].Y;
+                    return "? no touch area under " + first.X + "," + first.Y;
                 }
                 double scale = Device.Info.ScalingFactor;
-                for (int i = 0; i < points.Length; i++)
+                Point[] At(int step, int count) => fingers.Take(count).Select(f => new Point(f[step].X * scale, f[step].Y * scale)).ToArray();
+                int last = fingers[0].Length - 1;
+                for (int f = 0; f < fingers.Length; f++)
                 {
-                    var action = i == 0 ? MotionEventActions.Down : MotionEventActions.Move;
-                    target.DispatchTouchEvent(action, 0, (float)(points[i].X * scale), (float)(points[i].Y * scale));
+                    target.DispatchTouchEvent(f == 0 ? MotionEventActions.Down : MotionEventActions.PointerDown, f, At(0, f + 1));
                 }
-                Point last = points[points.Length - 1];
-                target.DispatchTouchEvent(MotionEventActions.Up, 0, (float)(last.X * scale), (float)(last.Y * scale));
+                for (int i = 1; i <= last; i++)
+                {
+                    target.DispatchTouchEvent(MotionEventActions.Move, 0, At(i, fingers.Length));
+                }
+                for (int f = fingers.Length - 1; f >= 0; f--)
+                {
+                    target.DispatchTouchEvent(f == 0 ? MotionEventActions.Up : MotionEventActions.PointerUp, f, At(last, f + 1));
+                }
                 return null;
             });
         }

@@ -217,12 +217,18 @@ namespace Xamarin.Forms.Platform.Android
             location[1] = (int)Math.Round(y * scale);
         }
 
-        /// <summary>Delivers one touch at a screen point in pixels as a MotionEvent relative to the view; true when a listener handled it.</summary>
-        public bool DispatchTouchEvent(global::Android.Views.MotionEventActions action, int pointerId, float rawX, float rawY)
+        /// <summary>
+        /// Delivers one touch of the pointers at screen points in pixels (pointer i has id i) as a
+        /// MotionEvent relative to the view; true when a listener handled it.
+        /// </summary>
+        public bool DispatchTouchEvent(global::Android.Views.MotionEventActions action, int actionIndex, Point[] raw)
         {
             var location = new int[2];
             GetLocationOnScreen(location);
-            return DispatchTouchEvent(new global::Android.Views.MotionEvent(action, pointerId, rawX - location[0], rawY - location[1]));
+            int[] ids = Enumerable.Range(0, raw.Length).ToArray();
+            float[] xs = raw.Select(p => (float)p.X - location[0]).ToArray();
+            float[] ys = raw.Select(p => (float)p.Y - location[1]).ToArray();
+            return DispatchTouchEvent(new global::Android.Views.MotionEvent(action, actionIndex, ids, xs, ys));
         }
     }
 

@@ -102,42 +102,46 @@ namespace Android.Views
     }
 
     /// <summary>
-    /// A touch of one pointer, at a point relative to the view, in pixels.
+    /// A touch of the pointers in contact, each at a point relative to the view, in pixels;
+    /// ActionIndex names the pointer that went down or up.
     /// </summary>
     public sealed class MotionEvent : Java.Lang.Object
     {
-        readonly int pointerId;
-        readonly float x;
-        readonly float y;
+        readonly int[] pointerIds;
+        readonly float[] xs;
+        readonly float[] ys;
 
-        internal MotionEvent(MotionEventActions action, int pointerId, float x, float y)
+        internal MotionEvent(MotionEventActions action, int actionIndex, int[] pointerIds, float[] xs, float[] ys)
         {
             ActionMasked = action;
-            this.pointerId = pointerId;
-            this.x = x;
-            this.y = y;
+            ActionIndex = actionIndex;
+            this.pointerIds = pointerIds;
+            this.xs = xs;
+            this.ys = ys;
         }
 
         public MotionEventActions ActionMasked { get; }
 
-        public int ActionIndex
+        public int ActionIndex { get; }
+
+        public int PointerCount
         {
-            get { return 0; }
+            get { return pointerIds.Length; }
         }
 
         public int GetPointerId(int pointerIndex)
         {
-            return pointerId;
+            return pointerIds[pointerIndex];
         }
 
         public float GetX(int pointerIndex)
         {
-            return x;
+            return xs[pointerIndex];
         }
 
         public float GetY(int pointerIndex)
         {
-            return y;
+            return ys[pointerIndex];
         }
     }
 

@@ -43,28 +43,35 @@ namespace briratec.Droid
         {
             Android.Views.View senderView = (Android.Views.View)sender;
             MotionEvent motionEvent = args.Event;
-            int pointerIndex = motionEvent.ActionIndex;
-            int id = motionEvent.GetPointerId(pointerIndex);
-            senderView.GetLocationOnScreen(twoIntArray);
-            Point screenPointerCoords = new Point(twoIntArray[0] + motionEvent.GetX(pointerIndex), twoIntArray[1] + motionEvent.GetY(pointerIndex));
+            // Down and up name their pointer by ActionIndex; a move or cancel concerns every
+            // pointer in contact.
             switch (motionEvent.ActionMasked)
             {
                 case MotionEventActions.Down:
                 case MotionEventActions.PointerDown:
-                    FireEvent(id, TouchTracking.TouchActionType.Pressed, screenPointerCoords, true);
+                    FirePointer(senderView, motionEvent, motionEvent.ActionIndex, TouchTracking.TouchActionType.Pressed, true);
                     break;
                 case MotionEventActions.Move:
-                    FireEvent(id, TouchTracking.TouchActionType.Moved, screenPointerCoords, true);
+                    for (int i = 0; i < motionEvent.PointerCount; i++)
+                        FirePointer(senderView, motionEvent, i, TouchTracking.TouchActionType.Moved, true);
                     break;
                 case MotionEventActions.Up:
                 case MotionEventActions.PointerUp:
-                    FireEvent(id, TouchTracking.TouchActionType.Released, screenPointerCoords, false);
+                    FirePointer(senderView, motionEvent, motionEvent.ActionIndex, TouchTracking.TouchActionType.Released, false);
                     break;
                 case MotionEventActions.Cancel:
-                    FireEvent(id, TouchTracking.TouchActionType.Cancelled, screenPointerCoords, false);
+                    for (int i = 0; i < motionEvent.PointerCount; i++)
+                        FirePointer(senderView, motionEvent, i, TouchTracking.TouchActionType.Cancelled, false);
                     break;
             }
             args.Handled = true;
+        }
+
+        void FirePointer(Android.Views.View senderView, MotionEvent motionEvent, int pointerIndex, TouchTracking.TouchActionType actionType, bool isInContact)
+        {
+            senderView.GetLocationOnScreen(twoIntArray);
+            Point screenPointerCoords = new Point(twoIntArray[0] + motionEvent.GetX(pointerIndex), twoIntArray[1] + motionEvent.GetY(pointerIndex));
+            FireEvent(motionEvent.GetPointerId(pointerIndex), actionType, screenPointerCoords, isInContact);
         }
 
         void FireEvent(int id, TouchTracking.TouchActionType actionType, Point pointerLocation, bool isInContact)
