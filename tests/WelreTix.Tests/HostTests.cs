@@ -57,6 +57,11 @@ namespace WelreTix.Tests
                     Phone phone = Phone.Start();
                     FirstScreen = phone.Screen();
                     TapText(phone, FirstScreen, @"\] 同意$");
+                    for (int i = 0; i < 50 && !(Phone.ShownPage() is PageLogin); i++)
+                    {
+                        System.Threading.Thread.Sleep(200);
+                    }
+                    AfterAgreeScreen = phone.Screen();
                 }
             }
             return Phone.Start();
@@ -64,6 +69,9 @@ namespace WelreTix.Tests
 
         /// <summary>The screen the app showed when it started, before anything was tapped.</summary>
         public static string FirstScreen { get; private set; }
+
+        /// <summary>The screen a few seconds after 同意 was tapped on the first screen, with no other tap.</summary>
+        public static string AfterAgreeScreen { get; private set; }
 
         /// <summary>Taps the first element whose line on the screen matches the pattern.</summary>
         public static bool TapText(Phone phone, string screen, string pattern)
@@ -131,7 +139,7 @@ namespace WelreTix.Tests
     public class HostTests
     {
         [Fact]
-        public void FirstScreenShows()
+        public void FirstScreenShowsTheTermsAndAgreeingLeadsToTheLogin()
         {
             AppUnderTest.Start();
 
@@ -139,6 +147,7 @@ namespace WelreTix.Tests
 
             Assert.StartsWith("--- DlgShowStartNote ---", screen);
             Assert.Contains("[button] 同意", screen);
+            Assert.StartsWith("--- PageLogin ---", AppUnderTest.AfterAgreeScreen);
         }
 
         [Fact]
@@ -216,6 +225,27 @@ namespace WelreTix.Tests
             }
 
             Assert.Contains("[speech] " + expected, output.ToString());
+        }
+
+        [Fact]
+        public void PinchOnTheMapZoomsTheHoleWithBothFingersAndKeepsTheDistances()
+        {
+            Phone phone = AppUnderTest.Start();
+            AppUnderTest.GoToHole(phone);
+            PageCanvas canvas = AppUnderTest.App.mPageCanvas;
+            var view = CanvasTests.Get<SkiaSharp.Views.Forms.SKCanvasView>(canvas, "mCanvasView");
+            UiDispatcher.WaitIdle();
+            float height = CanvasTests.Get<SkiaSharp.SKRect>(canvas, "mRectBmp").Height;
+            double distance = CanvasTests.Get<double>(canvas, "mDistanceBall2Hole");
+            byte[] before = view.LastImagePng();
+
+            // The fingers' span grows from 100 to 300 units high.
+            phone.Run("pinch 150 300 210 400 100 200 260 500");
+            UiDispatcher.WaitIdle();
+
+            Assert.Equal(3 * height, CanvasTests.Get<SkiaSharp.SKRect>(canvas, "mRectBmp").Height, 0);
+            Assert.Equal(distance, CanvasTests.Get<double>(canvas, "mDistanceBall2Hole"));
+            Assert.NotEqual(before, view.LastImagePng());
         }
 
         [Fact]

@@ -167,6 +167,9 @@ namespace WelreTix.Tests
             Assert.Equal(Get("api/CoursePkgVer?uid=" + SampleCourse).data.ToString(), File.ReadAllText(Path.Combine(folder, SampleCourse + ".htm")).Trim());
             Assert.True(File.Exists(Path.Combine(folder, "9_6.t")));
             Assert.Empty(Directory.GetFiles(folder, "*.zip"));
+            UiDispatcher.WaitIdle();
+            var detail = (PageCourtDetail)Phone.ShownPage();
+            Assert.Equal(1, ((ProgressBar)typeof(PageCourtDetail).GetField("mProgressBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(detail)).Progress);
         }
 
         [Fact]
