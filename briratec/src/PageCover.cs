@@ -56,12 +56,7 @@ namespace WelreTix
                     // Sleeping on a background thread keeps the cover visible for 3 seconds
                     // without blocking the UI. A tap on the cover can call BeginLogin earlier; the
                     // login itself still starts only once.
-                    System.Threading.Thread th = new System.Threading.Thread(() =>
-                    {
-                        System.Threading.Thread.Sleep(3000);
-                        BeginLogin();
-                    });
-                    th.Start();
+                    new System.Threading.Thread(BeginLoginAfterDelay).Start();
                 }
                 // Set after the layout is in place so a second OnAppearing does not rebuild the
                 // page or start another timer.
