@@ -30,6 +30,10 @@ namespace WelreTix
         /// </summary>
         private Button[] mBtnChoosePole_BeginBall = new Button[14];
         /// <summary>
+        /// Must be set before the page appears: the club buttons take their names from its mvPoles.
+        /// </summary>
+        public PageCanvas mPageCanvas;
+        /// <summary>
         /// 页面显示生命周期
         /// </summary>
         protected override void OnAppearing()
@@ -116,10 +120,10 @@ namespace WelreTix
             // column only counts the buttons here. The grid column comes from poleTab.
             for (column = 0; column < mBtnChoosePole_BeginBall.Length; column++)
             {
-                mBtnChoosePole_BeginBall[column] = new Button { Text = "", Style = styleChoosePole };
+                mBtnChoosePole_BeginBall[column] = new Button { Text = column < mPageCanvas.mvPoles.Count ? mPageCanvas.mvPoles[column] : "", Style = styleChoosePole };
                 mBtnChoosePole_BeginBall[column].Clicked += button_SelectPole_BeginBall;
-                // Buttons are created with empty text. A button's text is what becomes
-                // mStrPoleSelected when it is clicked.
+                // Each button is named after the club at its index in mvPoles; buttons beyond the
+                // list stay blank. A button's text is what becomes mStrPoleSelected when it is clicked.
                 gridPole.Children.Add(mBtnChoosePole_BeginBall[column], poleTab, row);
                 poleTab++;
                 // poleTab runs 1 to 3. When it reaches 4, 4 % 3 == 1, so it wraps to a new row.
