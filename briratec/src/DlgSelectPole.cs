@@ -203,19 +203,18 @@ namespace WelreTix
                 }
             }
 
-            // Reaching 14 locks every button except the last one added; the lock only blocks new
-            // selections, so selected buttons can still be turned off.
+            // Reaching 14 locks every button; the lock only blocks new selections, so selected
+            // buttons can still be turned off.
             if (bSelected && mN >= 14)
             {
-                // Count - 1 leaves the last button in the list untouched.
-                for (int k = 0; k < mvGridButton.Count - 1; k++)
+                for (int k = 0; k < mvGridButton.Count; k++)
                 {
                     mvGridButton[k].bCanSelected = false;
                 }
             }
             else if (bSelected == false && mN < 14)
             {
-                for (int k = 0; k < mvGridButton.Count - 1; k++)
+                for (int k = 0; k < mvGridButton.Count; k++)
                 {
                     mvGridButton[k].bCanSelected = true;
                 }
